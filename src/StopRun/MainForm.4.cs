@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Timers;
 using vbAccelerator.Components.Shell;
-using vbAccelerator.Components.Imaging;
 using System.Drawing.Imaging;
 using System.IO;
 

@@ -37,6 +37,11 @@ namespace StopRun
 		//registry for Stoprun 2k/XP permission question
 		private bool NT2KXP            = false;
 
+		// Start-up folders, Program Files and the Add scope, read by AddIt as MainForm.X
+		public static string Start, AllStart, ProgDir, LinkType;
+		// Pending changes, committed state, a monitor pass under way, started in the tray
+		private bool lChanged, Commited, InProc, StartedInTray;
+
         /// <summary>
         /// Holds designer-created components such as timers, tooltips and the tray icon so they can
         /// be disposed together. It is null when the designer added none.
