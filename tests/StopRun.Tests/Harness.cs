@@ -26,8 +26,8 @@ namespace StopRun.Tests
 		public MainForm Form;
 		/// <summary>Texts of the message boxes shown, in order.</summary>
 		public readonly List<string> Messages = new List<string>();
-		/// <summary>Answers to the next message boxes; OK once it is empty.</summary>
-		public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+		/// <summary>The answer to a message box, from its text.</summary>
+		public Func<string, DialogResult> Reply = text => DialogResult.OK;
 		/// <summary>Called once for each other modal form (AddIt, file dialog, About...).</summary>
 		public Action<Form> OnDialog;
 		public bool CloseSplash = true;
@@ -57,8 +57,9 @@ namespace StopRun.Tests
 				seen.Add(f);
 				if (f.GetType().Name == "MessageBoxForm")
 				{
-					Messages.Add((string)Get(f, "msgbox_text"));
-					f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+					string text = (string)Get(f, "msgbox_text");
+					Messages.Add(text);
+					f.DialogResult = Reply(text);
 				}
 				else if (f is Splash) f.Close();
 				// Later, not inside this tick: a dialog that the answer opens needs the timer again.

@@ -107,15 +107,22 @@ namespace StopRun.Tests
 		{
 			using (Harness h = new Harness())
 			{
+				string target = "";
 				h.OnDialog = d =>
 				{
 					AddIt add = (AddIt)d;
-					add.Target = "/usr/bin/editor";
+					add.Target = target;
 					add.Arguments = "-n";
 					((Button)Harness.Get(add, "btnOK")).PerformClick();
 				};
 				h.Open();
 				h.Tab("StartUpTab");
+				h.C<Button>("StartUpAddBtn").PerformClick();
+				Assert.Equal("Target is a Required Entry\nRequesting Abort", h.Messages[0]);
+				Assert.Equal("AUTO-CANCEL", MainForm.LinkType);
+				Assert.Empty(Directory.GetFiles(h.Start));
+
+				target = "/usr/bin/editor";
 				h.C<Button>("StartUpAddBtn").PerformClick();
 				string link = Path.Combine(h.Start, "editor");
 				Assert.True(File.Exists(link));
@@ -186,6 +193,310 @@ namespace StopRun.Tests
 				RightClick(h, "StartUpLinks", "Paste");
 				Assert.Contains("Target=/usr/bin/shared", File.ReadAllText(Path.Combine(h.Start, "Shared.lnk")));
 				Assert.Contains("Shared.lnk", h.C<ListBox>("StartUpLinks").Items.Cast<object>());
+			}
+		}
+
+		[Fact]
+		public void MonitorTickAsksAboutAddedDeletedAndChangedValuesAndActsOnTheAnswer()
+		{
+			using (Harness h = new Harness())
+			{
+				foreach (RegistryKey root in new[] { Registry.LocalMachine, Registry.CurrentUser })
+				{
+					string mirror = Harness.MIRROR + (root == Registry.LocalMachine ? @"\HKLMRun" : @"\HKCURun");
+					Harness.Set(Registry.CurrentUser, mirror, "Gone", "g");
+					Harness.Set(Registry.CurrentUser, mirror, "Changed", "old");
+					Harness.Set(root, Harness.RUN, "Changed", "new");
+					Harness.Set(root, Harness.RUN, "Added", "a");
+				}
+				// All users: Yes to everything; current user: No to everything
+				h.Reply = text => text.Contains("All Users") ? DialogResult.Yes : DialogResult.No;
+				h.Open();
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+
+				Assert.Equal(6, h.Messages.Count);
+				Assert.Equal("g", Harness.Value(Registry.LocalMachine, Harness.RUN, "Gone"));
+				Assert.Equal("new", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRun", "Changed"));
+				Assert.Equal("a", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRun", "Added"));
+				Assert.Equal(new[] { "Changed" }, Harness.Names(Registry.CurrentUser, Harness.MIRROR + @"\HKCURun"));
+				Assert.Equal(new[] { "Changed" }, Harness.Names(Registry.CurrentUser, Harness.RUN));
+				Assert.Equal("old", Harness.Value(Registry.CurrentUser, Harness.RUN, "Changed"));
+
+				// Now the mirror and the live keys agree: the next tick asks nothing
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Equal(6, h.Messages.Count);
+			}
+		}
+
+		[Fact]
+		public void IntervalIsSetFromButtonsAndMenusAndKept()
+		{
+			using (Harness h = new Harness())
+			{
+				h.Open();
+				h.C<Button>("Sec10Btn").PerformClick();
+				Assert.Equal(10000, h.C<Timer>("Check").Interval);
+				Assert.True(h.C<MenuItem>("MMSec10").Checked);
+				Assert.True(h.C<MenuItem>("PUMI10Sec").Checked);
+				Assert.False(h.C<MenuItem>("PUMI1Sec").Checked);
+				h.C<MenuItem>("PUMI60Sec").PerformClick();
+				Assert.Equal(60000, h.C<Timer>("Check").Interval);
+				Assert.False(h.C<MenuItem>("MMSec10").Checked);
+				h.Open();
+				Assert.Equal(60000, h.C<Timer>("Check").Interval);
+				Assert.True(h.C<MenuItem>("MMSec60").Checked);
+			}
+		}
+
+		[Fact]
+		public void StartAsIconIsKeptAndStartsInTheTray()
+		{
+			using (Harness h = new Harness())
+			{
+				h.Open();
+				Harness.Raise(h.C<CheckBox>("SysTrayBox"), "OnClick", EventArgs.Empty);
+				Assert.True(h.C<MenuItem>("MMStartasIcon").Checked);
+				Assert.Equal(1, Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Iconized"));
+				h.Open();
+				// Windows activates a window when it is shown; this Mono never raises Activated
+				Harness.Raise(h.Form, "OnActivated", EventArgs.Empty);
+				Assert.False(h.Form.Visible);
+				Assert.True(h.C<NotifyIcon>("SysTray").Visible);
+				h.C<MenuItem>("MMStartasIcon").PerformClick();
+				Assert.False(h.C<CheckBox>("SysTrayBox").Checked);
+				Assert.Equal(0, Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Iconized"));
+			}
+		}
+
+		[Fact]
+		public void AnimateSwapsTheTrayIconUntilItIsTurnedOff()
+		{
+			using (Harness h = new Harness())
+			{
+				MainForm f = h.Open();
+				NotifyIcon tray = h.C<NotifyIcon>("SysTray");
+				h.C<MenuItem>("Animate").PerformClick();
+				Assert.True(h.C<Timer>("IconTimer").Enabled);
+				Assert.Equal("True", Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Animate"));
+				Harness.Raise(h.C<Timer>("IconTimer"), "OnTick", EventArgs.Empty);
+				Assert.Same(f.Icon, tray.Icon);
+				Harness.Raise(h.C<Timer>("IconTimer"), "OnTick", EventArgs.Empty);
+				Assert.NotSame(f.Icon, tray.Icon);
+				h.C<MenuItem>("Animate").PerformClick();
+				Assert.False(h.C<Timer>("IconTimer").Enabled);
+				Assert.Same(f.Icon, tray.Icon);
+				Assert.Equal("False", Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Animate"));
+			}
+		}
+
+		[Fact]
+		public void ClearEmptiesTheChosenRunOnceKeyOnly()
+		{
+			using (Harness h = new Harness())
+			{
+				string once = @"Software\Microsoft\Windows\CurrentVersion\RunOnce";
+				Harness.Set(Registry.LocalMachine, once, "Setup", "s");
+				Harness.Set(Registry.CurrentUser, once, "Mine", "m");
+				Harness.Set(Registry.CurrentUser, once + @"Ex\0001", "Cmd", "c");
+				Harness.Set(Registry.CurrentUser, once + "Ex", "Title", "t");
+				Harness.Set(Registry.CurrentUser, once + "Ex", "Flags", 0);
+				h.Open();
+				h.C<MenuItem>("ClearRO").PerformClick();
+				h.C<MenuItem>("ClearCROE").PerformClick();
+				Assert.Empty(Harness.Names(Registry.LocalMachine, once));
+				Assert.Equal(new[] { "Mine" }, Harness.Names(Registry.CurrentUser, once));
+				Assert.Empty(Harness.Names(Registry.CurrentUser, once + "Ex"));
+				Assert.Empty(Registry.CurrentUser.OpenSubKey(once + "Ex").GetSubKeyNames());
+			}
+		}
+
+		[Fact]
+		public void TitleBarButtonSendsTheWindowToTheTrayAndRestoreBringsItBack()
+		{
+			using (Harness h = new Harness())
+			{
+				MainForm f = h.Open();
+				object button = h.C<object>("mybutton");
+				System.Drawing.Rectangle r = (System.Drawing.Rectangle)Harness.Call(button, "ButtonRect");
+				NonClientClick(f, f.Left + 1, f.Top + 1);
+				Assert.True(f.Visible);
+				NonClientClick(f, r.Left + r.Width / 2, r.Top + r.Height / 2);
+				Assert.False(f.Visible);
+				Assert.True(h.C<NotifyIcon>("SysTray").Visible);
+				h.C<MenuItem>("STPopUpRestore").PerformClick();
+				Assert.True(f.Visible);
+				Assert.False(h.C<NotifyIcon>("SysTray").Visible);
+			}
+		}
+
+		/// <summary>Sends the window a left click on its frame, at a point on the screen.</summary>
+		static void NonClientClick(Form f, int x, int y)
+		{
+			Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+			Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+			xplat.GetMethod("SendMessage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static,
+				null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+				.Invoke(null, new object[] { f.Handle, Enum.ToObject(msg, 0x00A1), IntPtr.Zero, (IntPtr)((y << 16) | (x & 0xFFFF)) });
+		}
+
+		[Fact]
+		public void WinlogonDefaultButtonsWriteWindowsValues()
+		{
+			using (Harness h = new Harness())
+			{
+				string winlogon = @"Software\Microsoft\Windows NT\CurrentVersion\Winlogon";
+				Harness.Set(Registry.LocalMachine, winlogon, "Shell", "evil.exe");
+				Harness.Set(Registry.CurrentUser, winlogon, "Shell", "mine.exe");
+				h.Open();
+				// The buttons are disabled on systems other than NT/2000/XP, as here: raise their click
+				Harness.Raise(h.C<Button>("AUShellRstBtn"), "OnClick", EventArgs.Empty);
+				Harness.Raise(h.C<Button>("CUShellRstBtn"), "OnClick", EventArgs.Empty);
+				Assert.Equal("Explorer.exe", Harness.Value(Registry.LocalMachine, winlogon, "Shell"));
+				Assert.Equal("Explorer.exe", h.C<TextBox>("AUShellBox").Text);
+				Assert.Null(Harness.Value(Registry.CurrentUser, winlogon, "Shell"));
+				Assert.Equal("", h.C<TextBox>("CUShellBox").Text);
+			}
+		}
+
+		[Fact]
+		public void SplashHelpAndAboutOpen()
+		{
+			using (Harness h = new Harness())
+			{
+				h.CloseSplash = false;
+				DateTime before = DateTime.Now;
+				h.Open();
+				Assert.InRange((DateTime.Now - before).TotalSeconds, 1.5, 10);
+				Assert.True(h.Form.Visible);
+
+				string seen = "";
+				h.OnDialog = d =>
+				{
+					foreach (Control c in d.Controls) seen += c.Text + "\n";
+					((IButtonControl)d.AcceptButton).PerformClick();
+				};
+				h.C<Button>("HelpBtn").PerformClick();
+				h.C<Button>("AboutBtn").PerformClick();
+				Assert.Contains("Apply: writes the moves", seen);
+				Assert.Contains("Version 3.0.0", seen);
+			}
+		}
+
+		[Fact]
+		public void RegisterButtonShowsTheRegistrationFormAndHidesAfterOK()
+		{
+			using (Harness h = new Harness())
+			{
+				Harness.Set(Registry.LocalMachine, Harness.MIRROR, "Registered", "No");
+				h.Open();
+				Button reg = h.C<Button>("RegBtn");
+				Assert.True(reg.Visible);
+				h.OnDialog = d => ((IButtonControl)d.CancelButton).PerformClick();
+				reg.PerformClick();
+				Assert.True(reg.Visible);
+				h.OnDialog = d => d.DialogResult = DialogResult.OK;
+				reg.PerformClick();
+				Assert.False(reg.Visible);
+			}
+		}
+
+		[Fact]
+		public void DonateFormResetEmptiesEveryField()
+		{
+			using (DonateForm d = new DonateForm())
+			{
+				d.Show();
+				foreach (string box in new[] { "FirstNameBox", "MidBox", "LastNameBox", "EMailBox", "SiteBox" })
+					((TextBox)Harness.Get(d, box)).Text = "x";
+				((CheckBox)Harness.Get(d, "UpdatesBox")).Checked = true;
+				((Button)Harness.Get(d, "ResetBtn")).PerformClick();
+				foreach (string box in new[] { "FirstNameBox", "MidBox", "LastNameBox", "EMailBox", "SiteBox" })
+					Assert.Equal("", ((TextBox)Harness.Get(d, box)).Text);
+				Assert.False(((CheckBox)Harness.Get(d, "UpdatesBox")).Checked);
+			}
+		}
+
+		[Fact]
+		public void MonitoringMenuLocksEditingAndRunOnceWatchCanBeLeftOut()
+		{
+			using (Harness h = new Harness())
+			{
+				h.Open();
+				h.C<MenuItem>("MMMonReg").PerformClick();
+				Assert.True(h.C<CheckBox>("MonBox").Checked);
+				Assert.True(h.C<Timer>("Check").Enabled);
+				Assert.False(h.C<Button>("AllUserAddBtn").Enabled);
+				Assert.Equal(1, Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Monitor"));
+
+				h.C<MenuItem>("ROMon").PerformClick();
+				Harness.Set(Registry.LocalMachine, @"Software\Microsoft\Windows\CurrentVersion\RunOnce", "Setup", "s");
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Empty(h.Messages);
+				h.C<MenuItem>("ROMon").PerformClick();
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Equal(new[] { "Do you want to add Setup to the Run Once List?" }, h.Messages);
+
+				h.C<MenuItem>("MMMonReg").PerformClick();
+				Assert.False(h.C<Timer>("Check").Enabled);
+				Assert.True(h.C<Button>("AllUserAddBtn").Enabled);
+			}
+		}
+
+		[Fact]
+		public void DetailsTellWhenNothingIsChosenOrNotYetApplied()
+		{
+			using (Harness h = new Harness())
+			{
+				Harness.Set(Registry.LocalMachine, Harness.RUN + "-", "Tool", @"c:\tool.exe");
+				h.Open();
+				ListBox run = h.C<ListBox>("AllUserRun");
+				Harness.Raise(run, "OnDoubleClick", EventArgs.Empty);
+				h.Select("AllUserMinus", "Tool");
+				h.C<Button>("AllUserToRunBtn").PerformClick();
+				Harness.Raise(run, "OnDoubleClick", EventArgs.Empty);
+				h.Select("AllUserRun", "Tool");
+				Harness.Raise(run, "OnDoubleClick", EventArgs.Empty);
+				Assert.Equal(new[] { "No Items Available", "Please Click on an Item",
+					"Changes must be Commited\nbefore this Data is available." }, h.Messages);
+			}
+		}
+
+		[Fact]
+		public void ApplyRemovesFilesTheListsDoNotHoldButKeepsDesktopIni()
+		{
+			using (Harness h = new Harness())
+			{
+				Harness.Link(h.Start, "Mine.lnk", "/usr/bin/mine");
+				h.Open();
+				File.WriteAllText(Path.Combine(h.Start, "desktop.ini"), "");
+				File.WriteAllText(Path.Combine(h.Start, "Stray.lnk"), "");
+				h.Tab("StartUpTab");
+				h.Select("StartUpLinks", "Mine.lnk");
+				h.C<Button>("StartUpToMinusBtn").PerformClick();
+				h.C<Button>("ApplyBtn").PerformClick();
+				Assert.Equal(new[] { "desktop.ini", "Mine.lnk.StopRun" },
+					Directory.GetFiles(h.Start).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+				Assert.Contains("Deleting Current User File", h.Messages.Single());
+			}
+		}
+
+		[Fact]
+		public void CloseWithUnappliedChangesAsksFirst()
+		{
+			using (Harness h = new Harness())
+			{
+				Harness.Set(Registry.LocalMachine, Harness.RUN, "Tool", @"c:\tool.exe");
+				MainForm f = h.Open();
+				h.Select("AllUserRun", "Tool");
+				h.C<Button>("AllUserToMinusBtn").PerformClick();
+				h.Reply = text => DialogResult.Cancel;
+				h.C<Button>("CloseBtn").PerformClick();
+				Assert.True(f.Visible);
+				h.Reply = text => DialogResult.OK;
+				h.C<Button>("CloseBtn").PerformClick();
+				Assert.True(f.IsDisposed);
+				Assert.Equal("Changes Not Commited", h.Messages.Last());
+				Assert.Equal(@"c:\tool.exe", Harness.Value(Registry.LocalMachine, Harness.RUN, "Tool"));
 			}
 		}
 	}
