@@ -455,6 +455,7 @@ namespace StopRun
 					{
 						ScreenMessage = "No Shortcut Created";
 					}
+					this.DialogResult = DialogResult.OK;
 				}
 				
 			}
@@ -661,11 +662,11 @@ namespace StopRun
 			rKey.SetValue("Args", Args);
 			rKey.SetValue("Desc", Desc);
 			rKey.SetValue("Target", Target);
-			// HotKey and ShowState are longs, so they are stored as QWORD values.
-			rKey.SetValue("HotKey", HotKey);
+			// HotKey and ShowState are stored as ints (DWORD), which RestoreToDisk reads back.
+			rKey.SetValue("HotKey", (int)HotKey);
 			rKey.SetValue("Icon", IconPath);
 			rKey.SetValue("Working", Working);
-			rKey.SetValue("ShowState", ShowState);
+			rKey.SetValue("ShowState", (int)ShowState);
 			rKey.SetValue("FileLocation", Path.GetFullPath(FileName));
 			rKey.SetValue("ShadowDir", ShadowDir);
 			rKey.Close();

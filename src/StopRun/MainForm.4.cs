@@ -597,8 +597,8 @@ namespace StopRun
 			// change it to "ALL" or "AUTO-CANCEL".
 			LinkType = "ALL";
 			AddIt NewLink = new AddIt();
-			// AddIt's OK button never sets DialogResult.OK, so the refresh here depends on how the
-			// dialog ends.
+			NewLink.AllUserStartMenuShortcut = true;
+			// AddIt ends with DialogResult.OK once it has made the link.
 			if (NewLink.ShowDialog() == DialogResult.OK)
 			{
 				ResetBtn_Click(this, EventArgs.Empty);
@@ -609,6 +609,7 @@ namespace StopRun
 		{
 			LinkType = "CURRENT";
 			AddIt NewLink = new AddIt();
+			NewLink.UserStartMenuShortcut = true;
 			if (NewLink.ShowDialog() == DialogResult.OK)
 			{
 				ResetBtn_Click(this, EventArgs.Empty);
@@ -887,8 +888,7 @@ namespace StopRun
 			MyLink.Arguments = (string)rKey.GetValue("Args");
 			MyLink.Description = (string)rKey.GetValue("Desc");
 			MyLink.Target = (string)rKey.GetValue("Target");
-			// The HotKey and ShowState values written by LinkWriteReg are longs (QWORD), which
-			// unbox as long, so these int casts need values stored as DWORD.
+			// LinkWriteReg and WriteToReg store HotKey and ShowState as ints (DWORD).
 			int tHotKey = (int)rKey.GetValue("HotKey");
 			MyLink.HotKey = (Keys)tHotKey;
 			MyLink.IconPath = (string)rKey.GetValue("Icon");

@@ -239,12 +239,7 @@ namespace StopRun
 						for (int a = 0; a < TempBox.Items.Count; a++) 
 						{
 							string TempString = TempBox.Items[a].ToString();
-							string NextString = "";
-							if (Transfer.Items.Count > 0) 
-							{
-								NextString = Transfer.Items[0].ToString();
-							}
-							if (NextString != TempString) 
+							if (Transfer.Items.IndexOf(TempString) == -1) 
 							{
 								Check.Enabled = false;
 								string AskUser = TempString+" has been deleted from the Run Once Exclusive List.\n\nDo you want to Restore it?";
@@ -281,12 +276,7 @@ namespace StopRun
 						for (int a = 0; a < Transfer.Items.Count; a++) 
 						{
 							string TempVString = Transfer.Items[a].ToString();
-							string TempVNext = "";
-							if (TempBox.Items.Count > 0) 
-							{
-								TempVNext = TempBox.Items[0].ToString();
-							}
-							if (TempVNext != TempVString) 
+							if (TempBox.Items.IndexOf(TempVString) == -1) 
 							{
 								Check.Enabled = false;
 								string AskUser = "Do you want to add "+TempVString+" to the Run Once Exclusive List?";
@@ -537,12 +527,7 @@ namespace StopRun
 						for (int a = 0; a < TempBox.Items.Count; a++) 
 						{
 							string TempString = TempBox.Items[a].ToString();
-							string NextString = "";
-							if (Transfer.Items.Count > 0) 
-							{
-								NextString = Transfer.Items[0].ToString();
-							}
-							if (NextString != TempString) 
+							if (Transfer.Items.IndexOf(TempString) == -1) 
 							{
 								Check.Enabled = false;
 								string AskUser = TempString+" has been deleted from the Run Once Exclusive List.\n\nDo you want to Restore it?";
@@ -574,12 +559,7 @@ namespace StopRun
 						for (int a = 0; a < Transfer.Items.Count; a++) 
 						{
 							string TempVString = Transfer.Items[a].ToString();
-							string TempVNext = "";
-							if (TempBox.Items.Count > 0) 
-							{
-								TempVNext = TempBox.Items[0].ToString();
-							}
-							if (TempVNext != TempVString) 
+							if (TempBox.Items.IndexOf(TempVString) == -1) 
 							{
 								Check.Enabled = false;
 								string AskUser = "Do you want to add "+TempVString+" to the Run Once Exclusive List?";
@@ -623,7 +603,7 @@ namespace StopRun
 		
 					for (int a = 0; a < TempBox.Items.Count; a++) 
 					{
-						string CheckDel = AllStart+"\\"+TempBox.Items[a].ToString();
+						string CheckDel = Path.Combine(AllStart, TempBox.Items[a].ToString());
 						// IndexOf matches whole items, so the joined path must have exactly the
 						// same text as the path GetFiles returned.
 						if (Transfer.Items.IndexOf(CheckDel) == -1) 
@@ -680,7 +660,7 @@ namespace StopRun
 
 					for (int a = 0; a < TempBox.Items.Count; a++) 
 					{
-						string CheckDel = Start+"\\"+TempBox.Items[a].ToString();
+						string CheckDel = Path.Combine(Start, TempBox.Items[a].ToString());
 						if (Transfer.Items.IndexOf(CheckDel) == -1) 
 						{
 							Check.Enabled = false;

@@ -499,5 +499,94 @@ namespace StopRun.Tests
 				Assert.Equal(@"c:\tool.exe", Harness.Value(Registry.LocalMachine, Harness.RUN, "Tool"));
 			}
 		}
+
+		/// <summary>Adds a link through the Add button of a start-up folder tab.</summary>
+		static void AddLink(Harness h, string tab, string button, string target)
+		{
+			h.OnDialog = d =>
+			{
+				((AddIt)d).Target = target;
+				((Button)Harness.Get(d, "btnOK")).PerformClick();
+			};
+			h.Tab(tab);
+			h.C<Button>(button).PerformClick();
+		}
+
+		[Fact]
+		public void AddOnEachStartUpTabWritesIntoThatTabsFolder()
+		{
+			using (Harness h = new Harness())
+			{
+				h.Open();
+				AddLink(h, "AllStartUpTab", "AllStartUpAddBtn", "/usr/bin/shared");
+				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
+				Assert.True(File.Exists(Path.Combine(h.AllStart, "shared")));
+				Assert.Equal("/usr/bin/shared", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\AllLinks\shared", "Target"));
+				Assert.True(File.Exists(Path.Combine(h.Start, "mine")));
+				Assert.Equal(new[] { "Shortcut Created:\n\nAll User StartUp", "Shortcut Created:\n\nUser StartUp" }, h.Messages);
+			}
+		}
+
+		[Fact]
+		public void AddingALinkReloadsTheLists()
+		{
+			using (Harness h = new Harness())
+			{
+				h.Open();
+				Harness.Link(h.Start, "Other.lnk", "/usr/bin/other");
+				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
+				Assert.Contains("Other.lnk", h.C<ListBox>("StartUpLinks").Items.Cast<object>());
+			}
+		}
+
+		[Fact]
+		public void MonitorRestoresADeletedLinkThatAddMade()
+		{
+			using (Harness h = new Harness())
+			{
+				h.Open();
+				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
+				string link = Path.Combine(h.Start, "mine");
+				File.Delete(link);
+				h.Reply = text => DialogResult.Yes;
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Contains("mine has been deleted from the Current User Start Folder.\n\nDo you want to Restore it?", h.Messages);
+				Assert.Contains("Target=/usr/bin/mine", File.ReadAllText(link));
+			}
+		}
+
+		[Fact]
+		public void MonitorFindsEveryRunOnceExSubkeyItMirrors()
+		{
+			using (Harness h = new Harness())
+			{
+				string live = @"Software\Microsoft\Windows\CurrentVersion\RunOnceEx";
+				foreach (string step in new[] { "0001", "0002" })
+				{
+					Harness.Set(Registry.LocalMachine, live + "\\" + step, "Cmd", "c" + step);
+					Harness.Set(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx\" + step, "Cmd", "c" + step);
+				}
+				h.Open();
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Empty(h.Messages);
+			}
+		}
+
+		[Fact]
+		public void MonitorKeepsQuietAboutALinkItHasAccepted()
+		{
+			using (Harness h = new Harness())
+			{
+				// Lower case: Mono keeps registry key names in lower case
+				Harness.Link(h.Start, "mine.lnk", "/usr/bin/mine");
+				h.Reply = text => DialogResult.Yes;
+				h.Open();
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Equal(new[] { "Do you want to add mine.lnk to the Current User Start Folder?" }, h.Messages);
+				Assert.Equal("/usr/bin/mine", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\UserLinks\mine.lnk", "Target"));
+				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Single(h.Messages);
+			}
+		}
 	}
 }
