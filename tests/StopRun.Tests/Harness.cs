@@ -23,6 +23,7 @@ namespace StopRun.Tests
 		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
 		public readonly string AllStart, Start;
+		readonly string root;
 		public MainForm Form;
 		/// <summary>Texts of the message boxes shown, in order.</summary>
 		public readonly List<string> Messages = new List<string>();
@@ -38,7 +39,7 @@ namespace StopRun.Tests
 		{
 			Registry.CurrentUser.DeleteSubKeyTree("Software", false);
 			Registry.LocalMachine.DeleteSubKeyTree("Software", false);
-			string root = Path.Combine(Environment.GetEnvironmentVariable("HOME"), Guid.NewGuid().ToString("N"));
+			root = Path.Combine(Environment.GetEnvironmentVariable("HOME"), Guid.NewGuid().ToString("N"));
 			AllStart = Directory.CreateDirectory(Path.Combine(root, "All Users")).FullName;
 			Start = Directory.CreateDirectory(Path.Combine(root, "User")).FullName;
 			Set(Registry.LocalMachine, FOLDERS, "Common StartUp", AllStart);
@@ -78,7 +79,8 @@ namespace StopRun.Tests
 			return Form;
 		}
 
-		public T C<T>(string field) { return (T)Get(Form, field); }
+		/// <summary>A control or field of the main window, by its name.</summary>
+		public T Part<T>(string field) { return (T)Get(Form, field); }
 
 		public static object Get(object o, string field)
 		{
@@ -101,12 +103,12 @@ namespace StopRun.Tests
 			o.GetType().GetMethod(onMethod, ANY, null, new Type[] { e.GetType() }, null).Invoke(o, new object[] { e });
 		}
 
-		public void Tab(string page) { C<TabControl>("TabSheet").SelectedTab = C<TabPage>(page); }
+		public void Tab(string page) { Part<TabControl>("TabSheet").SelectedTab = Part<TabPage>(page); }
 
 		/// <summary>Selects the named entries of a list, and no others.</summary>
 		public void Select(string list, params string[] items)
 		{
-			ListBox box = C<ListBox>(list);
+			ListBox box = Part<ListBox>(list);
 			box.ClearSelected();
 			foreach (string item in items) box.SetSelected(box.Items.IndexOf(item), true);
 		}
@@ -150,6 +152,7 @@ namespace StopRun.Tests
 		{
 			answerer.Stop();
 			if (Form != null) Form.Dispose();
+			Directory.Delete(root, true);
 		}
 	}
 }

@@ -21,11 +21,11 @@ namespace StopRun.Tests
 				File.WriteAllText(Path.Combine(h.Start, "Off.lnk.StopRun"), "");
 				MainForm f = h.Open();
 				Assert.Equal(" StopRun 3.0", f.Text);
-				Assert.Equal(new object[] { "Tool" }, h.C<ListBox>("AllUserRun").Items.Cast<object>().ToArray());
-				Assert.Contains("Old", h.C<ListBox>("CurrentUserMinus").Items.Cast<object>());
-				Assert.Contains("Shared.lnk", h.C<ListBox>("AllStartUpLinks").Items.Cast<object>());
-				Assert.Contains("Mine.lnk", h.C<ListBox>("StartUpLinks").Items.Cast<object>());
-				Assert.Contains("Off.lnk.StopRun", h.C<ListBox>("StartUpMinus").Items.Cast<object>());
+				Assert.Equal(new object[] { "Tool" }, h.Part<ListBox>("AllUserRun").Items.Cast<object>().ToArray());
+				Assert.Contains("Old", h.Part<ListBox>("CurrentUserMinus").Items.Cast<object>());
+				Assert.Contains("Shared.lnk", h.Part<ListBox>("AllStartUpLinks").Items.Cast<object>());
+				Assert.Contains("Mine.lnk", h.Part<ListBox>("StartUpLinks").Items.Cast<object>());
+				Assert.Contains("Off.lnk.StopRun", h.Part<ListBox>("StartUpMinus").Items.Cast<object>());
 				Assert.True(f.Visible);
 			}
 		}
@@ -39,10 +39,10 @@ namespace StopRun.Tests
 				Harness.Link(h.Start, "Mine.lnk", "/usr/bin/mine");
 				h.Open();
 				h.Select("AllUserRun", "Tool");
-				Harness.Raise(h.C<ListBox>("AllUserRun"), "OnDoubleClick", EventArgs.Empty);
+				Harness.Raise(h.Part<ListBox>("AllUserRun"), "OnDoubleClick", EventArgs.Empty);
 				h.Tab("StartUpTab");
 				h.Select("StartUpLinks", "Mine.lnk");
-				Harness.Raise(h.C<ListBox>("StartUpLinks"), "OnKeyPress", new KeyPressEventArgs('\r'));
+				Harness.Raise(h.Part<ListBox>("StartUpLinks"), "OnKeyPress", new KeyPressEventArgs('\r'));
 				Assert.Equal("Value : Tool\n\nExecute : c:\\tool.exe", h.Messages[0]);
 				Assert.Contains("Target : /usr/bin/mine", h.Messages[1]);
 			}
@@ -58,23 +58,23 @@ namespace StopRun.Tests
 				Harness.Link(h.Start, "Mine.lnk", "/usr/bin/mine");
 				h.Open();
 				h.Select("AllUserRun", "Tool");
-				h.C<Button>("AllUserToMinusBtn").PerformClick();
-				h.C<Button>("ResetBtn").PerformClick();
-				Assert.Contains("Tool", h.C<ListBox>("AllUserRun").Items.Cast<object>());
+				h.Part<Button>("AllUserToMinusBtn").PerformClick();
+				h.Part<Button>("ResetBtn").PerformClick();
+				Assert.Contains("Tool", h.Part<ListBox>("AllUserRun").Items.Cast<object>());
 
 				h.Select("AllUserRun", "Tool");
-				h.C<Button>("AllUserToMinusBtn").PerformClick();
+				h.Part<Button>("AllUserToMinusBtn").PerformClick();
 				h.Tab("StartUpTab");
 				h.Select("StartUpLinks", "Mine.lnk");
-				h.C<Button>("StartUpToMinusBtn").PerformClick();
-				h.C<Button>("ApplyBtn").PerformClick();
+				h.Part<Button>("StartUpToMinusBtn").PerformClick();
+				h.Part<Button>("ApplyBtn").PerformClick();
 
 				Assert.Equal(new[] { "Keep" }, Harness.Names(Registry.LocalMachine, Harness.RUN));
 				Assert.Equal(@"c:\tool.exe", Harness.Value(Registry.LocalMachine, Harness.RUN + "-", "Tool"));
 				Assert.False(File.Exists(Path.Combine(h.Start, "Mine.lnk")));
 				Assert.True(File.Exists(Path.Combine(h.Start, "Mine.lnk.StopRun")));
-				Assert.Contains("Mine.lnk.StopRun", h.C<ListBox>("StartUpMinus").Items.Cast<object>());
-				Assert.False(h.C<Button>("ApplyBtn").Enabled);
+				Assert.Contains("Mine.lnk.StopRun", h.Part<ListBox>("StartUpMinus").Items.Cast<object>());
+				Assert.False(h.Part<Button>("ApplyBtn").Enabled);
 			}
 		}
 
@@ -88,9 +88,9 @@ namespace StopRun.Tests
 				h.OnDialog = d => ChooseFile(h, exe);
 				h.Open();
 				h.Tab("CurrentUserTab");
-				h.C<Button>("CurrentUserAddBtn").PerformClick();
+				h.Part<Button>("CurrentUserAddBtn").PerformClick();
 				Assert.Equal(exe, Harness.Value(Registry.CurrentUser, Harness.RUN, "Notepad - **StopRun Entry**"));
-				Assert.Contains("Notepad - **StopRun Entry**", h.C<ListBox>("CurrentUserRun").Items.Cast<object>());
+				Assert.Contains("Notepad - **StopRun Entry**", h.Part<ListBox>("CurrentUserRun").Items.Cast<object>());
 			}
 		}
 
@@ -117,13 +117,13 @@ namespace StopRun.Tests
 				};
 				h.Open();
 				h.Tab("StartUpTab");
-				h.C<Button>("StartUpAddBtn").PerformClick();
+				h.Part<Button>("StartUpAddBtn").PerformClick();
 				Assert.Equal("Target is a Required Entry\nRequesting Abort", h.Messages[0]);
 				Assert.Equal("AUTO-CANCEL", MainForm.LinkType);
 				Assert.Empty(Directory.GetFiles(h.Start));
 
 				target = "/usr/bin/editor";
-				h.C<Button>("StartUpAddBtn").PerformClick();
+				h.Part<Button>("StartUpAddBtn").PerformClick();
 				string link = Path.Combine(h.Start, "editor");
 				Assert.True(File.Exists(link));
 				Assert.Contains("Arguments=-n", File.ReadAllText(link));
@@ -141,13 +141,13 @@ namespace StopRun.Tests
 				Harness.Link(h.AllStart, "Shared.lnk", "/usr/bin/shared");
 				h.Open();
 				h.Select("AllUserMinus", "Old");
-				h.C<Button>("AllUserDeleteBtn").PerformClick();
+				h.Part<Button>("AllUserDeleteBtn").PerformClick();
 				h.Tab("AllStartUpTab");
 				h.Select("AllStartUpLinks", "Shared.lnk");
-				h.C<Button>("AllStartUpDeleteBtn").PerformClick();
+				h.Part<Button>("AllStartUpDeleteBtn").PerformClick();
 				Assert.Equal(new[] { "Keep" }, Harness.Names(Registry.LocalMachine, Harness.RUN + "-"));
 				Assert.False(File.Exists(Path.Combine(h.AllStart, "Shared.lnk")));
-				Assert.Empty(h.C<ListBox>("AllStartUpLinks").Items);
+				Assert.Empty(h.Part<ListBox>("AllStartUpLinks").Items);
 				Assert.Equal("\nOld Removed from Registry.\n", h.Messages[0]);
 			}
 		}
@@ -158,13 +158,13 @@ namespace StopRun.Tests
 		/// </summary>
 		static void RightClick(Harness h, string list, string item)
 		{
-			ListBox box = h.C<ListBox>(list);
+			ListBox box = h.Part<ListBox>(list);
 			Harness.Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0));
 			ContextMenu menu = box.ContextMenu;
 			box.BeginInvoke((Action)(() =>
 			{
 				object tracker = Harness.Get(menu, "tracker");
-				Harness.Call(tracker, "ExecFocusedItem", menu, h.C<MenuItem>(item));
+				Harness.Call(tracker, "ExecFocusedItem", menu, h.Part<MenuItem>(item));
 				Harness.Call(tracker, "Deactivate");
 			}));
 			menu.Show(box, new System.Drawing.Point(2, 2));
@@ -185,14 +185,14 @@ namespace StopRun.Tests
 				h.Tab("CurrentUserTab");
 				RightClick(h, "CurrentUserRun", "Paste");
 				Assert.Equal(@"c:\tool.exe", Harness.Value(Registry.CurrentUser, Harness.RUN, "Tool"));
-				Assert.Contains("Tool", h.C<ListBox>("CurrentUserRun").Items.Cast<object>());
+				Assert.Contains("Tool", h.Part<ListBox>("CurrentUserRun").Items.Cast<object>());
 
 				h.Tab("AllStartUpTab");
 				RightClick(h, "AllStartUpLinks", "Copy");
 				h.Tab("StartUpTab");
 				RightClick(h, "StartUpLinks", "Paste");
 				Assert.Contains("Target=/usr/bin/shared", File.ReadAllText(Path.Combine(h.Start, "Shared.lnk")));
-				Assert.Contains("Shared.lnk", h.C<ListBox>("StartUpLinks").Items.Cast<object>());
+				Assert.Contains("Shared.lnk", h.Part<ListBox>("StartUpLinks").Items.Cast<object>());
 			}
 		}
 
@@ -212,7 +212,7 @@ namespace StopRun.Tests
 				// All users: Yes to everything; current user: No to everything
 				h.Reply = text => text.Contains("All Users") ? DialogResult.Yes : DialogResult.No;
 				h.Open();
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 
 				Assert.Equal(6, h.Messages.Count);
 				Assert.Equal("g", Harness.Value(Registry.LocalMachine, Harness.RUN, "Gone"));
@@ -223,7 +223,7 @@ namespace StopRun.Tests
 				Assert.Equal("old", Harness.Value(Registry.CurrentUser, Harness.RUN, "Changed"));
 
 				// Now the mirror and the live keys agree: the next tick asks nothing
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Equal(6, h.Messages.Count);
 			}
 		}
@@ -234,17 +234,17 @@ namespace StopRun.Tests
 			using (Harness h = new Harness())
 			{
 				h.Open();
-				h.C<Button>("Sec10Btn").PerformClick();
-				Assert.Equal(10000, h.C<Timer>("Check").Interval);
-				Assert.True(h.C<MenuItem>("MMSec10").Checked);
-				Assert.True(h.C<MenuItem>("PUMI10Sec").Checked);
-				Assert.False(h.C<MenuItem>("PUMI1Sec").Checked);
-				h.C<MenuItem>("PUMI60Sec").PerformClick();
-				Assert.Equal(60000, h.C<Timer>("Check").Interval);
-				Assert.False(h.C<MenuItem>("MMSec10").Checked);
+				h.Part<Button>("Sec10Btn").PerformClick();
+				Assert.Equal(10000, h.Part<Timer>("Check").Interval);
+				Assert.True(h.Part<MenuItem>("MMSec10").Checked);
+				Assert.True(h.Part<MenuItem>("PUMI10Sec").Checked);
+				Assert.False(h.Part<MenuItem>("PUMI1Sec").Checked);
+				h.Part<MenuItem>("PUMI60Sec").PerformClick();
+				Assert.Equal(60000, h.Part<Timer>("Check").Interval);
+				Assert.False(h.Part<MenuItem>("MMSec10").Checked);
 				h.Open();
-				Assert.Equal(60000, h.C<Timer>("Check").Interval);
-				Assert.True(h.C<MenuItem>("MMSec60").Checked);
+				Assert.Equal(60000, h.Part<Timer>("Check").Interval);
+				Assert.True(h.Part<MenuItem>("MMSec60").Checked);
 			}
 		}
 
@@ -254,16 +254,16 @@ namespace StopRun.Tests
 			using (Harness h = new Harness())
 			{
 				h.Open();
-				Harness.Raise(h.C<CheckBox>("SysTrayBox"), "OnClick", EventArgs.Empty);
-				Assert.True(h.C<MenuItem>("MMStartasIcon").Checked);
+				Harness.Raise(h.Part<CheckBox>("SysTrayBox"), "OnClick", EventArgs.Empty);
+				Assert.True(h.Part<MenuItem>("MMStartasIcon").Checked);
 				Assert.Equal(1, Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Iconized"));
 				h.Open();
 				// Windows activates a window when it is shown; this Mono never raises Activated
 				Harness.Raise(h.Form, "OnActivated", EventArgs.Empty);
 				Assert.False(h.Form.Visible);
-				Assert.True(h.C<NotifyIcon>("SysTray").Visible);
-				h.C<MenuItem>("MMStartasIcon").PerformClick();
-				Assert.False(h.C<CheckBox>("SysTrayBox").Checked);
+				Assert.True(h.Part<NotifyIcon>("SysTray").Visible);
+				h.Part<MenuItem>("MMStartasIcon").PerformClick();
+				Assert.False(h.Part<CheckBox>("SysTrayBox").Checked);
 				Assert.Equal(0, Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Iconized"));
 			}
 		}
@@ -274,16 +274,16 @@ namespace StopRun.Tests
 			using (Harness h = new Harness())
 			{
 				MainForm f = h.Open();
-				NotifyIcon tray = h.C<NotifyIcon>("SysTray");
-				h.C<MenuItem>("Animate").PerformClick();
-				Assert.True(h.C<Timer>("IconTimer").Enabled);
+				NotifyIcon tray = h.Part<NotifyIcon>("SysTray");
+				h.Part<MenuItem>("Animate").PerformClick();
+				Assert.True(h.Part<Timer>("IconTimer").Enabled);
 				Assert.Equal("True", Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Animate"));
-				Harness.Raise(h.C<Timer>("IconTimer"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("IconTimer"), "OnTick", EventArgs.Empty);
 				Assert.Same(f.Icon, tray.Icon);
-				Harness.Raise(h.C<Timer>("IconTimer"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("IconTimer"), "OnTick", EventArgs.Empty);
 				Assert.NotSame(f.Icon, tray.Icon);
-				h.C<MenuItem>("Animate").PerformClick();
-				Assert.False(h.C<Timer>("IconTimer").Enabled);
+				h.Part<MenuItem>("Animate").PerformClick();
+				Assert.False(h.Part<Timer>("IconTimer").Enabled);
 				Assert.Same(f.Icon, tray.Icon);
 				Assert.Equal("False", Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Animate"));
 			}
@@ -301,8 +301,8 @@ namespace StopRun.Tests
 				Harness.Set(Registry.CurrentUser, once + "Ex", "Title", "t");
 				Harness.Set(Registry.CurrentUser, once + "Ex", "Flags", 0);
 				h.Open();
-				h.C<MenuItem>("ClearRO").PerformClick();
-				h.C<MenuItem>("ClearCROE").PerformClick();
+				h.Part<MenuItem>("ClearRO").PerformClick();
+				h.Part<MenuItem>("ClearCROE").PerformClick();
 				Assert.Empty(Harness.Names(Registry.LocalMachine, once));
 				Assert.Equal(new[] { "Mine" }, Harness.Names(Registry.CurrentUser, once));
 				Assert.Empty(Harness.Names(Registry.CurrentUser, once + "Ex"));
@@ -316,16 +316,16 @@ namespace StopRun.Tests
 			using (Harness h = new Harness())
 			{
 				MainForm f = h.Open();
-				object button = h.C<object>("mybutton");
+				object button = h.Part<object>("mybutton");
 				System.Drawing.Rectangle r = (System.Drawing.Rectangle)Harness.Call(button, "ButtonRect");
 				NonClientClick(f, f.Left + 1, f.Top + 1);
 				Assert.True(f.Visible);
 				NonClientClick(f, r.Left + r.Width / 2, r.Top + r.Height / 2);
 				Assert.False(f.Visible);
-				Assert.True(h.C<NotifyIcon>("SysTray").Visible);
-				h.C<MenuItem>("STPopUpRestore").PerformClick();
+				Assert.True(h.Part<NotifyIcon>("SysTray").Visible);
+				h.Part<MenuItem>("STPopUpRestore").PerformClick();
 				Assert.True(f.Visible);
-				Assert.False(h.C<NotifyIcon>("SysTray").Visible);
+				Assert.False(h.Part<NotifyIcon>("SysTray").Visible);
 			}
 		}
 
@@ -349,12 +349,12 @@ namespace StopRun.Tests
 				Harness.Set(Registry.CurrentUser, winlogon, "Shell", "mine.exe");
 				h.Open();
 				// The buttons are disabled on systems other than NT/2000/XP, as here: raise their click
-				Harness.Raise(h.C<Button>("AUShellRstBtn"), "OnClick", EventArgs.Empty);
-				Harness.Raise(h.C<Button>("CUShellRstBtn"), "OnClick", EventArgs.Empty);
+				Harness.Raise(h.Part<Button>("AUShellRstBtn"), "OnClick", EventArgs.Empty);
+				Harness.Raise(h.Part<Button>("CUShellRstBtn"), "OnClick", EventArgs.Empty);
 				Assert.Equal("Explorer.exe", Harness.Value(Registry.LocalMachine, winlogon, "Shell"));
-				Assert.Equal("Explorer.exe", h.C<TextBox>("AUShellBox").Text);
+				Assert.Equal("Explorer.exe", h.Part<TextBox>("AUShellBox").Text);
 				Assert.Null(Harness.Value(Registry.CurrentUser, winlogon, "Shell"));
-				Assert.Equal("", h.C<TextBox>("CUShellBox").Text);
+				Assert.Equal("", h.Part<TextBox>("CUShellBox").Text);
 			}
 		}
 
@@ -375,8 +375,8 @@ namespace StopRun.Tests
 					foreach (Control c in d.Controls) seen += c.Text + "\n";
 					((IButtonControl)d.AcceptButton).PerformClick();
 				};
-				h.C<Button>("HelpBtn").PerformClick();
-				h.C<Button>("AboutBtn").PerformClick();
+				h.Part<Button>("HelpBtn").PerformClick();
+				h.Part<Button>("AboutBtn").PerformClick();
 				Assert.Contains("Apply: writes the moves", seen);
 				Assert.Contains("Version 3.0.0", seen);
 			}
@@ -389,7 +389,7 @@ namespace StopRun.Tests
 			{
 				Harness.Set(Registry.LocalMachine, Harness.MIRROR, "Registered", "No");
 				h.Open();
-				Button reg = h.C<Button>("RegBtn");
+				Button reg = h.Part<Button>("RegBtn");
 				Assert.True(reg.Visible);
 				h.OnDialog = d => ((IButtonControl)d.CancelButton).PerformClick();
 				reg.PerformClick();
@@ -422,23 +422,23 @@ namespace StopRun.Tests
 			using (Harness h = new Harness())
 			{
 				h.Open();
-				h.C<MenuItem>("MMMonReg").PerformClick();
-				Assert.True(h.C<CheckBox>("MonBox").Checked);
-				Assert.True(h.C<Timer>("Check").Enabled);
-				Assert.False(h.C<Button>("AllUserAddBtn").Enabled);
+				h.Part<MenuItem>("MMMonReg").PerformClick();
+				Assert.True(h.Part<CheckBox>("MonBox").Checked);
+				Assert.True(h.Part<Timer>("Check").Enabled);
+				Assert.False(h.Part<Button>("AllUserAddBtn").Enabled);
 				Assert.Equal(1, Harness.Value(Registry.CurrentUser, Harness.MIRROR, "Monitor"));
 
-				h.C<MenuItem>("ROMon").PerformClick();
+				h.Part<MenuItem>("ROMon").PerformClick();
 				Harness.Set(Registry.LocalMachine, @"Software\Microsoft\Windows\CurrentVersion\RunOnce", "Setup", "s");
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Empty(h.Messages);
-				h.C<MenuItem>("ROMon").PerformClick();
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				h.Part<MenuItem>("ROMon").PerformClick();
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Equal(new[] { "Do you want to add Setup to the Run Once List?" }, h.Messages);
 
-				h.C<MenuItem>("MMMonReg").PerformClick();
-				Assert.False(h.C<Timer>("Check").Enabled);
-				Assert.True(h.C<Button>("AllUserAddBtn").Enabled);
+				h.Part<MenuItem>("MMMonReg").PerformClick();
+				Assert.False(h.Part<Timer>("Check").Enabled);
+				Assert.True(h.Part<Button>("AllUserAddBtn").Enabled);
 			}
 		}
 
@@ -449,10 +449,10 @@ namespace StopRun.Tests
 			{
 				Harness.Set(Registry.LocalMachine, Harness.RUN + "-", "Tool", @"c:\tool.exe");
 				h.Open();
-				ListBox run = h.C<ListBox>("AllUserRun");
+				ListBox run = h.Part<ListBox>("AllUserRun");
 				Harness.Raise(run, "OnDoubleClick", EventArgs.Empty);
 				h.Select("AllUserMinus", "Tool");
-				h.C<Button>("AllUserToRunBtn").PerformClick();
+				h.Part<Button>("AllUserToRunBtn").PerformClick();
 				Harness.Raise(run, "OnDoubleClick", EventArgs.Empty);
 				h.Select("AllUserRun", "Tool");
 				Harness.Raise(run, "OnDoubleClick", EventArgs.Empty);
@@ -472,8 +472,8 @@ namespace StopRun.Tests
 				File.WriteAllText(Path.Combine(h.Start, "Stray.lnk"), "");
 				h.Tab("StartUpTab");
 				h.Select("StartUpLinks", "Mine.lnk");
-				h.C<Button>("StartUpToMinusBtn").PerformClick();
-				h.C<Button>("ApplyBtn").PerformClick();
+				h.Part<Button>("StartUpToMinusBtn").PerformClick();
+				h.Part<Button>("ApplyBtn").PerformClick();
 				Assert.Equal(new[] { "desktop.ini", "Mine.lnk.StopRun" },
 					Directory.GetFiles(h.Start).Select(Path.GetFileName).OrderBy(n => n).ToArray());
 				Assert.Contains("Deleting Current User File", h.Messages.Single());
@@ -488,12 +488,12 @@ namespace StopRun.Tests
 				Harness.Set(Registry.LocalMachine, Harness.RUN, "Tool", @"c:\tool.exe");
 				MainForm f = h.Open();
 				h.Select("AllUserRun", "Tool");
-				h.C<Button>("AllUserToMinusBtn").PerformClick();
+				h.Part<Button>("AllUserToMinusBtn").PerformClick();
 				h.Reply = text => DialogResult.Cancel;
-				h.C<Button>("CloseBtn").PerformClick();
+				h.Part<Button>("CloseBtn").PerformClick();
 				Assert.True(f.Visible);
 				h.Reply = text => DialogResult.OK;
-				h.C<Button>("CloseBtn").PerformClick();
+				h.Part<Button>("CloseBtn").PerformClick();
 				Assert.True(f.IsDisposed);
 				Assert.Equal("Changes Not Commited", h.Messages.Last());
 				Assert.Equal(@"c:\tool.exe", Harness.Value(Registry.LocalMachine, Harness.RUN, "Tool"));
@@ -509,7 +509,7 @@ namespace StopRun.Tests
 				((Button)Harness.Get(d, "btnOK")).PerformClick();
 			};
 			h.Tab(tab);
-			h.C<Button>(button).PerformClick();
+			h.Part<Button>(button).PerformClick();
 		}
 
 		[Fact]
@@ -535,7 +535,7 @@ namespace StopRun.Tests
 				h.Open();
 				Harness.Link(h.Start, "Other.lnk", "/usr/bin/other");
 				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
-				Assert.Contains("Other.lnk", h.C<ListBox>("StartUpLinks").Items.Cast<object>());
+				Assert.Contains("Other.lnk", h.Part<ListBox>("StartUpLinks").Items.Cast<object>());
 			}
 		}
 
@@ -549,7 +549,7 @@ namespace StopRun.Tests
 				string link = Path.Combine(h.Start, "mine");
 				File.Delete(link);
 				h.Reply = text => DialogResult.Yes;
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Contains("mine has been deleted from the Current User Start Folder.\n\nDo you want to Restore it?", h.Messages);
 				Assert.Contains("Target=/usr/bin/mine", File.ReadAllText(link));
 			}
@@ -567,7 +567,7 @@ namespace StopRun.Tests
 					Harness.Set(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx\" + step, "Cmd", "c" + step);
 				}
 				h.Open();
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Empty(h.Messages);
 			}
 		}
@@ -581,10 +581,10 @@ namespace StopRun.Tests
 				Harness.Link(h.Start, "mine.lnk", "/usr/bin/mine");
 				h.Reply = text => DialogResult.Yes;
 				h.Open();
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Equal(new[] { "Do you want to add mine.lnk to the Current User Start Folder?" }, h.Messages);
 				Assert.Equal("/usr/bin/mine", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\UserLinks\mine.lnk", "Target"));
-				Harness.Raise(h.C<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Single(h.Messages);
 			}
 		}
