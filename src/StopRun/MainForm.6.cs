@@ -109,14 +109,21 @@ namespace StopRun
 			SaveSetting("Animate", Animate.Checked.ToString());
 		}
 
+		// The tray icon of MainForm.resx, read once for the animation
+		private Icon TrayIcon;
+
 		/// <summary>
 		/// Swaps the tray icon between the window's icon and the tray icon of MainForm.resx.
 		/// </summary>
 		private void IconTimer_Tick(object sender, System.EventArgs e)
 		{
+			if (TrayIcon == null)
+			{
+				TrayIcon = (Icon)new System.Resources.ResourceManager(typeof(MainForm)).GetObject("SysTray.Icon");
+			}
 			if (SysTray.Icon == this.Icon)
 			{
-				SysTray.Icon = (Icon)new System.Resources.ResourceManager(typeof(MainForm)).GetObject("SysTray.Icon");
+				SysTray.Icon = TrayIcon;
 			}
 			else
 			{
@@ -351,13 +358,14 @@ namespace StopRun
 				string Entry = Item.ToString();
 				string Name = Entry.Substring(0, Entry.IndexOf("||"));
 				string Data = Entry.Substring(Name.Length + 2);
+				string Dest = ListFolder(List) + "\\" + Name;
 				if (rKey != null)
 				{
 					rKey.SetValue(Name, Data);
 				}
-				else if (Data != ListFolder(List) + "\\" + Name)
+				else if (Data != Dest)
 				{
-					File.Copy(Data, ListFolder(List) + "\\" + Name, true);
+					File.Copy(Data, Dest, true);
 				}
 			}
 			if (rKey != null)
