@@ -44,6 +44,8 @@ namespace StopRun.Tests
 			Start = Directory.CreateDirectory(Path.Combine(root, "User")).FullName;
 			Set(Registry.LocalMachine, FOLDERS, "Common StartUp", AllStart);
 			Set(Registry.CurrentUser, FOLDERS, "StartUp", Start);
+			// Windows always has a Desktop; without it Mono's file dialog stops at a message box.
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 			answerer.Interval = 50;
 			answerer.Tick += Answer;
 			answerer.Start();
