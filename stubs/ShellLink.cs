@@ -10,13 +10,13 @@ namespace vbAccelerator.Components.Shell
 	public class ShellLink
 	{
 		/// <summary>
-		/// How the target's window is shown; the numbers are Windows' show commands.
+		/// How the target's window is shown, numbered as AddIt's Run list and RestoreToDisk number it.
 		/// </summary>
 		public enum LinkDisplayMode
 		{
 			edmNormal = 1,
-			edmMaximized = 3,
-			edmMinimized = 7
+			edmMaximized = 2,
+			edmMinimized = 3
 		}
 
 		public string ShortCutFile = "";

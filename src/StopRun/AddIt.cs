@@ -347,7 +347,6 @@ namespace StopRun
 			this.ShowState.Location = new System.Drawing.Point(80, 156);
 			this.ShowState.Name = "ShowState";
 			this.ShowState.Size = new System.Drawing.Size(120, 43);
-			this.ShowState.Sorted = true;
 			this.ShowState.TabIndex = 29;
 			// 
 			// chDesktop
@@ -521,9 +520,9 @@ namespace StopRun
 				if (MakeAllStartUpLink)
 				{
 					SourceLocal = MainForm.AllStart;
-					// The registry copy is keyed by the target's file name, so two targets with
-					// the same file name in different folders share one key, and the later one
-					// overwrites it.
+					// The registry copy is keyed by the link's name, made from the target's file
+					// name, so two targets with the same name in different folders share one key,
+					// and the later one overwrites it.
 					LinkWriteReg("AllLinks", System.IO.Path.GetFullPath(txtTarget.Text), desc, args, TargetPath, HotKey,
 						IconPath, IconIndex, WorkingDir, ShowState, "");
 				}
@@ -547,9 +546,10 @@ namespace StopRun
 					}
 				}
 
-				// The shortcut is named after the target's file name, extension included, inside
-				// the start-up folder.
-				MyLink.ShortCutFile = SourceLocal + "\\" + System.IO.Path.GetFileName(txtTarget.Text);
+				// The shortcut is named as Windows names a new one: the target's file name with
+				// ".lnk" in place of its extension, e.g. "editor.exe" gives "editor.lnk".
+				string LinkName = System.IO.Path.GetFileNameWithoutExtension(txtTarget.Text) + ".lnk";
+				MyLink.ShortCutFile = SourceLocal + "\\" + LinkName;
 
 				// The list box index becomes the display mode directly, so "None Selected" (index
 				// 0) or no selection (-1) is cast as it is.
@@ -612,7 +612,7 @@ namespace StopRun
 				if (MakeDesktopLink)
 				{
 					linkDescription = "Right Click for More Options - Double Click To Launch";
-					linkFile = Path.GetFileName(txtTarget.Text);
+					linkFile = LinkName;
 					linkDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
 					// This check joins the folder and file name without a separator, so it looks
 					// at a different path from the one saved below.
@@ -628,7 +628,7 @@ namespace StopRun
 				if (MakeQuickLaunchLink)
 				{
 					linkDescription = "Right Click for More Options - Double Click To Launch";
-					linkFile = Path.GetFileName(txtTarget.Text);
+					linkFile = LinkName;
 					linkDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + 
 					                                        @"\Microsoft\Internet Explorer\Quick Launch";
 					if (System.IO.File.Exists(linkDirectory + linkFile))
@@ -640,7 +640,7 @@ namespace StopRun
 					MyLink.Save();
 					
 				}
-				return (System.IO.File.Exists(SourceLocal + "\\" + System.IO.Path.GetFileName(txtTarget.Text)));
+				return (System.IO.File.Exists(SourceLocal + "\\" + LinkName));
 			}
 			else
 			{
@@ -649,14 +649,14 @@ namespace StopRun
 			}
 		}
 		/// <summary>
-		/// Stores one shortcut's fields under HKCU in a subkey named by the file name;
+		/// Stores one shortcut's fields under HKCU in a subkey named by the link's file name;
 		/// RestoreToDisk reads the same value names, so both sides must be renamed together.
 		/// </summary>
 		private void LinkWriteReg(string KeyValue, string FileName, string Desc, string Args, string Target,
 			long HotKey, string IconPath, int IconIndex, string Working, long ShowState, string ShadowDir)
 		{
 			string CKey = "";
-			CKey = "Software\\Miretro\\StopRun(.NET)\\" + KeyValue + "\\" +  Path.GetFileName(FileName);
+			CKey = "Software\\Miretro\\StopRun(.NET)\\" + KeyValue + "\\" +  Path.GetFileNameWithoutExtension(FileName) + ".lnk";
 			RegistryKey sKey = Registry.CurrentUser;
 			RegistryKey rKey = sKey.CreateSubKey(CKey);
 			rKey.SetValue("Args", Args);

@@ -246,10 +246,10 @@ namespace StopRun
 								DialogResult MirrorMsgRes = Slide(AskUser);
 								if (MirrorMsgRes == DialogResult.Yes) 
 								{
-									// Restoring copies the parent "Title" and "Flags" together
-									// with the subkey's "Cmd".
-									RunKeyLive.SetValue("Title",(string)RunKeyMirror.GetValue("Title"));
-									RunKeyLive.SetValue("Flags",RunKeyMirror.GetValue("Flags"));
+									// Restoring copies the parent "Title" and "Flags", where the
+									// mirror has them, together with the subkey's "Cmd".
+									if (RunKeyMirror.GetValue("Title") != null) {RunKeyLive.SetValue("Title",(string)RunKeyMirror.GetValue("Title"));}
+									if (RunKeyMirror.GetValue("Flags") != null) {RunKeyLive.SetValue("Flags",RunKeyMirror.GetValue("Flags"));}
 									RegistryKey SubKeyMirror = UserKey.CreateSubKey(@"Software\Miretro\StopRun(.NET)\HKLMRunOnceEx\"+TempString);
 									RegistryKey SubKeyLive = MachineKey.CreateSubKey(RUN_ONCEEX_KEY+"\\"+TempString);
 									SubKeyLive.SetValue("Cmd",(string)SubKeyMirror.GetValue("Cmd"));
@@ -260,8 +260,8 @@ namespace StopRun
 									// Declining the restore removes the subkey and the parent
 									// "Title" and "Flags" from the mirror.
 									RunKeyMirror.DeleteSubKey(TempString);
-									RunKeyMirror.DeleteValue("Flags");
-									RunKeyMirror.DeleteValue("Title");
+									RunKeyMirror.DeleteValue("Flags", false);
+									RunKeyMirror.DeleteValue("Title", false);
 								}
 								Check.Enabled = true;
 							}
@@ -283,10 +283,10 @@ namespace StopRun
 								DialogResult MirrorMsgRes = Slide(AskUser);
 								if (MirrorMsgRes == DialogResult.Yes) 
 								{
-									// Accepting the addition records "Title", "Flags" and the
-									// subkey's "Cmd" in the mirror.
-									RunKeyMirror.SetValue("Title",(string)RunKeyLive.GetValue("Title"));
-									RunKeyMirror.SetValue("Flags",RunKeyLive.GetValue("Flags"));
+									// Accepting the addition records "Title" and "Flags", where
+									// the live key has them, and the subkey's "Cmd" in the mirror.
+									if (RunKeyLive.GetValue("Title") != null) {RunKeyMirror.SetValue("Title",(string)RunKeyLive.GetValue("Title"));}
+									if (RunKeyLive.GetValue("Flags") != null) {RunKeyMirror.SetValue("Flags",RunKeyLive.GetValue("Flags"));}
 									RegistryKey SubKeyLive;
 									RegistryKey SubKeyMirror;
 									string TempString = @"Software\Miretro\StopRun(.NET)\HKLMRunOnceEx\"+TempVString;
@@ -302,8 +302,8 @@ namespace StopRun
 									// Declining the addition removes the subkey and the parent
 									// "Title" and "Flags" from the live key.
 									RunKeyLive.DeleteSubKey(TempVString);
-									RunKeyLive.DeleteValue("Flags");
-									RunKeyLive.DeleteValue("Title");
+									RunKeyLive.DeleteValue("Flags", false);
+									RunKeyLive.DeleteValue("Title", false);
 								}
 								Check.Enabled = true;
 							}
@@ -534,8 +534,8 @@ namespace StopRun
 								DialogResult MirrorMsgRes = Slide(AskUser);
 								if (MirrorMsgRes == DialogResult.Yes) 
 								{
-									RunKeyLive.SetValue("Title",(string)RunKeyMirror.GetValue("Title"));
-									RunKeyLive.SetValue("Flags",RunKeyMirror.GetValue("Flags"));
+									if (RunKeyMirror.GetValue("Title") != null) {RunKeyLive.SetValue("Title",(string)RunKeyMirror.GetValue("Title"));}
+									if (RunKeyMirror.GetValue("Flags") != null) {RunKeyLive.SetValue("Flags",RunKeyMirror.GetValue("Flags"));}
 									RegistryKey SubKeyMirror = UserKey.CreateSubKey(@"Software\Miretro\StopRun(.NET)\HKCURunOnceEx\"+TempString);
 									RegistryKey SubKeyLive = UserKey.CreateSubKey(RUN_ONCEEX_KEY+"\\"+TempString);
 									SubKeyLive.SetValue("Cmd",(string)SubKeyMirror.GetValue("Cmd"));
@@ -545,8 +545,8 @@ namespace StopRun
 								else 
 								{
 									RunKeyMirror.DeleteSubKey(TempString);
-									RunKeyMirror.DeleteValue("Flags");
-									RunKeyMirror.DeleteValue("Title");
+									RunKeyMirror.DeleteValue("Flags", false);
+									RunKeyMirror.DeleteValue("Title", false);
 								}
 								Check.Enabled = true;
 							}
@@ -566,8 +566,8 @@ namespace StopRun
 								DialogResult MirrorMsgRes = Slide(AskUser);
 								if (MirrorMsgRes == DialogResult.Yes) 
 								{
-									RunKeyMirror.SetValue("Title",(string)RunKeyLive.GetValue("Title"));
-									RunKeyMirror.SetValue("Flags",RunKeyLive.GetValue("Flags"));
+									if (RunKeyLive.GetValue("Title") != null) {RunKeyMirror.SetValue("Title",(string)RunKeyLive.GetValue("Title"));}
+									if (RunKeyLive.GetValue("Flags") != null) {RunKeyMirror.SetValue("Flags",RunKeyLive.GetValue("Flags"));}
 									RegistryKey SubKeyLive;
 									RegistryKey SubKeyMirror;
 									string TempString = @"Software\Miretro\StopRun(.NET)\HKCURunOnceEx\"+TempVString;
@@ -581,8 +581,8 @@ namespace StopRun
 								else 
 								{
 									RunKeyLive.DeleteSubKey(TempVString);
-									RunKeyLive.DeleteValue("Flags");
-									RunKeyLive.DeleteValue("Title");
+									RunKeyLive.DeleteValue("Flags", false);
+									RunKeyLive.DeleteValue("Title", false);
 								}
 								Check.Enabled = true;
 							}

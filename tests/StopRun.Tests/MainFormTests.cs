@@ -113,6 +113,7 @@ namespace StopRun.Tests
 					AddIt add = (AddIt)d;
 					add.Target = target;
 					add.Arguments = "-n";
+					((ListBox)Harness.Get(add, "ShowState")).SelectedItem = "Minimized";
 					((Button)Harness.Get(add, "btnOK")).PerformClick();
 				};
 				h.Open();
@@ -122,12 +123,15 @@ namespace StopRun.Tests
 				Assert.Equal("AUTO-CANCEL", MainForm.LinkType);
 				Assert.Empty(Directory.GetFiles(h.Start));
 
-				target = "/usr/bin/editor";
+				target = "/usr/bin/editor.exe";
 				h.Part<Button>("StartUpAddBtn").PerformClick();
-				string link = Path.Combine(h.Start, "editor");
-				Assert.True(File.Exists(link));
-				Assert.Contains("Arguments=-n", File.ReadAllText(link));
-				Assert.Equal("/usr/bin/editor", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\UserLinks\editor", "Target"));
+				Assert.Equal(new[] { "editor.lnk" }, Directory.GetFiles(h.Start).Select(Path.GetFileName).ToArray());
+				string link = File.ReadAllText(Path.Combine(h.Start, "editor.lnk"));
+				Assert.Contains("Arguments=-n", link);
+				Assert.Contains("DisplayMode=3", link);
+				string record = Harness.MIRROR + @"\UserLinks\editor.lnk";
+				Assert.Equal("/usr/bin/editor.exe", Harness.Value(Registry.CurrentUser, record, "Target"));
+				Assert.Equal(3, Harness.Value(Registry.CurrentUser, record, "ShowState"));
 			}
 		}
 
@@ -501,11 +505,12 @@ namespace StopRun.Tests
 		}
 
 		/// <summary>Adds a link through the Add button of a start-up folder tab.</summary>
-		static void AddLink(Harness h, string tab, string button, string target)
+		static void AddLink(Harness h, string tab, string button, string target, string run = null)
 		{
 			h.OnDialog = d =>
 			{
 				((AddIt)d).Target = target;
+				((ListBox)Harness.Get(d, "ShowState")).SelectedItem = run;
 				((Button)Harness.Get(d, "btnOK")).PerformClick();
 			};
 			h.Tab(tab);
@@ -520,9 +525,9 @@ namespace StopRun.Tests
 				h.Open();
 				AddLink(h, "AllStartUpTab", "AllStartUpAddBtn", "/usr/bin/shared");
 				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
-				Assert.True(File.Exists(Path.Combine(h.AllStart, "shared")));
-				Assert.Equal("/usr/bin/shared", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\AllLinks\shared", "Target"));
-				Assert.True(File.Exists(Path.Combine(h.Start, "mine")));
+				Assert.True(File.Exists(Path.Combine(h.AllStart, "shared.lnk")));
+				Assert.Equal("/usr/bin/shared", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\AllLinks\shared.lnk", "Target"));
+				Assert.True(File.Exists(Path.Combine(h.Start, "mine.lnk")));
 				Assert.Equal(new[] { "Shortcut Created:\n\nAll User StartUp", "Shortcut Created:\n\nUser StartUp" }, h.Messages);
 			}
 		}
@@ -534,8 +539,13 @@ namespace StopRun.Tests
 			{
 				h.Open();
 				Harness.Link(h.Start, "Other.lnk", "/usr/bin/other");
-				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
+				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine.exe");
 				Assert.Contains("Other.lnk", h.Part<ListBox>("StartUpLinks").Items.Cast<object>());
+				Assert.Contains("mine.lnk", h.Part<ListBox>("StartUpLinks").Items.Cast<object>());
+				h.Select("StartUpLinks", "Other.lnk");
+				h.Part<Button>("StartUpToMinusBtn").PerformClick();
+				h.Part<Button>("ApplyBtn").PerformClick();
+				Assert.True(File.Exists(Path.Combine(h.Start, "mine.lnk")));
 			}
 		}
 
@@ -545,13 +555,17 @@ namespace StopRun.Tests
 			using (Harness h = new Harness())
 			{
 				h.Open();
-				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
-				string link = Path.Combine(h.Start, "mine");
+				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine", "Minimized");
+				h.Messages.Clear();
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Empty(h.Messages);
+				string link = Path.Combine(h.Start, "mine.lnk");
 				File.Delete(link);
 				h.Reply = text => DialogResult.Yes;
 				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
-				Assert.Contains("mine has been deleted from the Current User Start Folder.\n\nDo you want to Restore it?", h.Messages);
+				Assert.Contains("mine.lnk has been deleted from the Current User Start Folder.\n\nDo you want to Restore it?", h.Messages);
 				Assert.Contains("Target=/usr/bin/mine", File.ReadAllText(link));
+				Assert.Contains("DisplayMode=3", File.ReadAllText(link));
 			}
 		}
 
@@ -569,6 +583,30 @@ namespace StopRun.Tests
 				h.Open();
 				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Empty(h.Messages);
+			}
+		}
+
+		[Fact]
+		public void MonitorGoesOnAfterRunOnceExEntriesWithoutTitleOrFlags()
+		{
+			using (Harness h = new Harness())
+			{
+				string live = @"Software\Microsoft\Windows\CurrentVersion\RunOnceEx";
+				Harness.Set(Registry.LocalMachine, live, "Title", "t");
+				Harness.Set(Registry.LocalMachine, live + @"\0001", "Cmd", "c1");
+				foreach (string step in new[] { "0002", "0003" })
+					Harness.Set(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx\" + step, "Cmd", "c");
+				Harness.Set(Registry.CurrentUser, Harness.MIRROR + @"\HKCURunOnceEx\0004", "Cmd", "c4");
+				// Declines the two deleted HKLM entries, adds 0001 and restores 0004
+				h.Reply = text => text.StartsWith("000") && !text.StartsWith("0004") ? DialogResult.No : DialogResult.Yes;
+				h.Open();
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Equal(4, h.Messages.Count);
+				Assert.Equal(new[] { "Title" }, Harness.Names(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx"));
+				Assert.Equal(new[] { "0001" }, Registry.CurrentUser.OpenSubKey(Harness.MIRROR + @"\HKLMRunOnceEx").GetSubKeyNames());
+				Assert.Equal("c1", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx\0001", "Cmd"));
+				Assert.Empty(Harness.Names(Registry.CurrentUser, live));
+				Assert.Equal("c4", Harness.Value(Registry.CurrentUser, live + @"\0004", "Cmd"));
 			}
 		}
 
