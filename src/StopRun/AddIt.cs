@@ -437,11 +437,13 @@ namespace StopRun
 			if (txtTarget.Text != "")
 			{
 				// The first argument is never "SYMLINK" here, so the target-reconstruction branch
-				// in LinkCreate is not taken from this button. An empty icon index is passed as 0;
-				// non-numeric text makes Convert.ToInt32 throw.
+				// in LinkCreate is not taken from this button. An empty or non-numeric icon index
+				// is passed as 0.
+				int IconIndex;
+				int.TryParse(txtIconIndex.Text, out IconIndex);
 				if (LinkCreate("ALLUSERLINKS", txtTarget.Text, txtDesc.Text, txtArgs.Text,
 					chDesktop.Checked, chQuickLaunch.Checked, "","", chAllUserStartUp.Checked,
-					txtIconPath.Text, (txtIconIndex.Text != "") ? Convert.ToInt32(txtIconIndex.Text) : 0, txtWorking.Text,
+					txtIconPath.Text, IconIndex, txtWorking.Text,
 					(Int32)ShowState.SelectedIndex, 0))
 				{
 					if (chQuickLaunch.Checked) {ScreenMessage = ScreenMessage + "\nQuick Launch";}
@@ -456,7 +458,10 @@ namespace StopRun
 					}
 					this.DialogResult = DialogResult.OK;
 				}
-				
+				else
+				{
+					ScreenMessage = "No Shortcut Created";
+				}
 			}
 			else
 			{
@@ -551,9 +556,9 @@ namespace StopRun
 				string LinkName = System.IO.Path.GetFileNameWithoutExtension(txtTarget.Text) + ".lnk";
 				MyLink.ShortCutFile = SourceLocal + "\\" + LinkName;
 
-				// The list box index becomes the display mode directly, so "None Selected" (index
-				// 0) or no selection (-1) is cast as it is.
-				MyLink.DisplayMode = (ShellLink.LinkDisplayMode)((int)ShowState);
+				// The list box index becomes the display mode directly; "None Selected" (index 0)
+				// or no selection (-1) gives a normal window.
+				MyLink.DisplayMode = (ShowState >= 1 && ShowState <= 3) ? (ShellLink.LinkDisplayMode)((int)ShowState) : ShellLink.LinkDisplayMode.edmNormal;
 				
 				MyLink.Save();
 
@@ -606,7 +611,7 @@ namespace StopRun
 						}
 					}
 					MyLink.HotKey = (Keys)HotKey;
-					MyLink.DisplayMode = (ShellLink.LinkDisplayMode)((int)ShowState);
+					MyLink.DisplayMode = (ShowState >= 1 && ShowState <= 3) ? (ShellLink.LinkDisplayMode)((int)ShowState) : ShellLink.LinkDisplayMode.edmNormal;
 				}
 				
 				if (MakeDesktopLink)
@@ -614,11 +619,9 @@ namespace StopRun
 					linkDescription = "Right Click for More Options - Double Click To Launch";
 					linkFile = LinkName;
 					linkDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
-					// This check joins the folder and file name without a separator, so it looks
-					// at a different path from the one saved below.
-					if (System.IO.File.Exists(linkDirectory + linkFile))
+					if (System.IO.File.Exists(linkDirectory + "\\" + linkFile))
 					{
-						System.IO.File.Delete(linkDirectory + linkFile);
+						System.IO.File.Delete(linkDirectory + "\\" + linkFile);
 					}
 					MyLink.ShortCutFile = linkDirectory + "\\" + linkFile;
 					MyLink.Description = linkDescription;
@@ -631,9 +634,9 @@ namespace StopRun
 					linkFile = LinkName;
 					linkDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + 
 					                                        @"\Microsoft\Internet Explorer\Quick Launch";
-					if (System.IO.File.Exists(linkDirectory + linkFile))
+					if (System.IO.File.Exists(linkDirectory + "\\" + linkFile))
 					{
-						System.IO.File.Delete(linkDirectory + linkFile);
+						System.IO.File.Delete(linkDirectory + "\\" + linkFile);
 					}
 					MyLink.ShortCutFile = linkDirectory + "\\" + linkFile;
 					MyLink.Description = linkDescription;
@@ -665,6 +668,7 @@ namespace StopRun
 			// HotKey and ShowState are stored as ints (DWORD), which RestoreToDisk reads back.
 			rKey.SetValue("HotKey", (int)HotKey);
 			rKey.SetValue("Icon", IconPath);
+			rKey.SetValue("IconIndex", IconIndex);
 			rKey.SetValue("Working", Working);
 			rKey.SetValue("ShowState", (int)ShowState);
 			rKey.SetValue("FileLocation", Path.GetFullPath(FileName));

@@ -376,7 +376,7 @@ namespace StopRun {
 			this.AllUserRunLabel.Size = new System.Drawing.Size(200, 14);
 			this.AllUserRunLabel.TabIndex = 12;
 			this.AllUserRunLabel.Text = "Items To Run for All Users";
-			this.AllUserRunLabel.Visible = false;
+			this.AllUserRunLabel.Visible = true;
 			// 
 			// AllUserDeleteBtn
 			// 

@@ -108,9 +108,9 @@ namespace StopRun
 
 		/// <summary>
 		/// Looks up a pending entry's command in Transfer, whose items have the form
-		/// "name||command". The first Passed.Length characters must equal Passed, and the rest
-		/// after the two-character "||" is returned. Example: Passed "Foo" with item
-		/// "Foo||c:\foo.exe" gives "c:\foo.exe". If no item matches, the result is "ERRORED".
+		/// "name||command". The item must begin with Passed followed by "||", and the rest after
+		/// the two-character "||" is returned. Example: Passed "Foo" with item "Foo||c:\foo.exe"
+		/// gives "c:\foo.exe". If no item matches, the result is "ERRORED".
 		/// </summary>
 		private string GetMyVal(string Passed) 
 		{
@@ -121,9 +121,9 @@ namespace StopRun
 			int myLen = Passed.Length;
 			for (int i = 0; i < Transfer.Items.Count; i++) 
 			{
-				// The test is a prefix match, so "Foo" also matches "FooBar||x". A later matching
-				// item overwrites an earlier one, so the last match wins.
-				if (Transfer.Items[i].ToString().Length >= myLen && Transfer.Items[i].ToString().Substring(0, myLen) == Passed) 
+				// The name must be followed by "||", so "Foo" does not match "FooBar||x". A later
+				// matching item overwrites an earlier one, so the last match wins.
+				if (Transfer.Items[i].ToString().Length >= myLen + 2 && Transfer.Items[i].ToString().Substring(0, myLen + 2) == Passed + "||") 
 				{
 					// Skips the name and the two separator characters. Example: myLen 3 starts at
 					// index 5.
@@ -282,8 +282,9 @@ namespace StopRun
 			if ((osInfo.Version.Major == 5) || (osInfo.Version.Major == 3)) 
 			{
 				NT2KXP = true;		// Is NT, W2K or W-XP
-				// This reuses ofd after its Run key handle has been closed, so the close further
+				// ofd is reused for Winlogon once its Run key handle is closed, so the close further
 				// down acts on the Winlogon handle only in this branch.
+				ofd.Close();
 				ofd=OpenKey.CreateSubKey(WINLOGON_PATH);	// Registry Key for Winlogon
 				AUShellBox.Text = (string)ofd.GetValue("Shell");
 				AULogonBox.Text = (string)ofd.GetValue("UIHost");
@@ -493,9 +494,8 @@ namespace StopRun
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
-				// FindString is a case-insensitive prefix search. An entry whose name is a prefix
-				// of a listed name is kept, not deleted.
-				if (AllUserRun.FindString(s1) == -1) 
+				// FindStringExact matches the whole name, ignoring case as the registry does.
+				if (AllUserRun.FindStringExact(s1) == -1) 
 				{
 					ofd.DeleteValue(s1);
 				}
@@ -515,7 +515,7 @@ namespace StopRun
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
-				if (AllUserMinus.FindString(s1) == -1) 
+				if (AllUserMinus.FindStringExact(s1) == -1) 
 				{
 					Tr.DeleteValue(s1);
 				}
@@ -555,7 +555,7 @@ namespace StopRun
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
-				if (AllServRun.FindString(s1) == -1) 
+				if (AllServRun.FindStringExact(s1) == -1) 
 				{
 					ofd.DeleteValue(s1);
 				}
@@ -575,7 +575,7 @@ namespace StopRun
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
-				if (AllServMinus.FindString(s1) == -1) 
+				if (AllServMinus.FindStringExact(s1) == -1) 
 				{
 					Tr.DeleteValue(s1);
 				}
@@ -616,7 +616,7 @@ namespace StopRun
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
-				if (CurrentUserRun.FindString(s1) == -1) 
+				if (CurrentUserRun.FindStringExact(s1) == -1) 
 				{
 					ofd.DeleteValue(s1);
 				}
@@ -635,7 +635,7 @@ namespace StopRun
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
-				if (CurrentUserMinus.FindString(s1) == -1) 
+				if (CurrentUserMinus.FindStringExact(s1) == -1) 
 				{
 					Tr.DeleteValue(s1);
 				}
@@ -697,15 +697,18 @@ namespace StopRun
 			for (int i=0; i<= StartUpLinks.Items.Count - 1; i++) 
 			{
 				Ful = Start + "\\" + StartUpLinks.Items[i].ToString();
-				// Ful and snewFil are built from the same folder and name here, so the copy source
-				// is the missing file itself.
+				// A listed link that is missing here is copied from the all-users folder, when
+				// that folder holds one of the same name.
 				if (!File.Exists(Ful)) 
 				{							// MOst likely missing because user copied registry
 					if (Path.GetExtension(Ful.ToUpper()) != ".STOPRUN") 			// >2.1.2 >3.0
 					{			// Ignore .StopRun Files
-						snewFil = Start + "\\" + StartUpLinks.Items[i].ToString();
-						MessageBox.Show("Copying All Users File\n\n" + snewFil + "\n\nto\n\n" + Ful, "StopRun", MessageBoxButtons.OK, MessageBoxIcon.Information);
-						File.Copy(snewFil, Ful);
+						snewFil = AllStart + "\\" + StartUpLinks.Items[i].ToString();
+						if (File.Exists(snewFil))
+						{
+							MessageBox.Show("Copying All Users File\n\n" + snewFil + "\n\nto\n\n" + Ful, "StopRun", MessageBoxButtons.OK, MessageBoxIcon.Information);
+							File.Copy(snewFil, Ful);
+						}
 					}
 				}
 			}
@@ -779,9 +782,12 @@ namespace StopRun
 				{							// MOst likely missing because user copied registry
 					if (Path.GetExtension(Ful.ToUpper()) != ".STOPRUN") 			// >2.1.2 >3.0
 					{			// Ignore .StopRun Files
-						snewFil = AllStart + "\\" + AllStartUpLinks.Items[i].ToString();
-						MessageBox.Show("Copying All Users File\n\n" + snewFil + "\n\nto\n\n" + Ful, "StopRun", MessageBoxButtons.OK, MessageBoxIcon.Information);
-						File.Copy(snewFil, Ful);
+						snewFil = Start + "\\" + AllStartUpLinks.Items[i].ToString();
+						if (File.Exists(snewFil))
+						{
+							MessageBox.Show("Copying All Users File\n\n" + snewFil + "\n\nto\n\n" + Ful, "StopRun", MessageBoxButtons.OK, MessageBoxIcon.Information);
+							File.Copy(snewFil, Ful);
+						}
 					}
 				}
 			}
@@ -882,6 +888,7 @@ namespace StopRun
 					{
 						myMessage = "Changes must be Commited\nbefore this Data is available.";
 					}
+					ofd.Close();
 				}
 				else 
 				{

@@ -176,17 +176,15 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				AllUserMinus.Items.Add(Transfer.Items[i]);
-				// FindString does a case-insensitive prefix match and returns the first hit, so a
-				// name that is a prefix of an earlier entry removes that entry instead. A result
-				// of -1 makes RemoveAt throw.
-				AllUserRun.Items.RemoveAt(AllUserRun.FindString(Transfer.Items[i].ToString()));
+				// Remove takes out the item equal to the moved name, not one that merely
+				// starts with it or differs only in case.
+				AllUserRun.Items.Remove(Transfer.Items[i]);
 			}
 			AllUserRun.ClearSelected();
-			lChanged = true;
-			// Reset and Apply are enabled only when something moved, but lChanged is set even when
-			// nothing was selected.
+			// Reset and Apply are enabled, and the change is recorded, only when something moved.
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -207,12 +205,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				AllUserRun.Items.Add(Transfer.Items[i]);
-				AllUserMinus.Items.RemoveAt(AllUserMinus.FindString(Transfer.Items[i].ToString()));
+				AllUserMinus.Items.Remove(Transfer.Items[i]);
 			}
 			AllUserMinus.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -234,12 +232,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				AllServMinus.Items.Add(Transfer.Items[i]);
-				AllServRun.Items.RemoveAt(AllServRun.FindString(Transfer.Items[i].ToString()));
+				AllServRun.Items.Remove(Transfer.Items[i]);
 			}
 			AllServRun.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -260,12 +258,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				AllServRun.Items.Add(Transfer.Items[i]);
-				AllServMinus.Items.RemoveAt(AllServMinus.FindString(Transfer.Items[i].ToString()));
+				AllServMinus.Items.Remove(Transfer.Items[i]);
 			}
 			AllServMinus.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -287,12 +285,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				CurrentUserMinus.Items.Add(Transfer.Items[i]);
-				CurrentUserRun.Items.RemoveAt(CurrentUserRun.FindString(Transfer.Items[i].ToString()));
+				CurrentUserRun.Items.Remove(Transfer.Items[i]);
 			}
 			CurrentUserRun.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -313,12 +311,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				CurrentUserRun.Items.Add(Transfer.Items[i]);
-				CurrentUserMinus.Items.RemoveAt(CurrentUserMinus.FindString(Transfer.Items[i].ToString()));
+				CurrentUserMinus.Items.Remove(Transfer.Items[i]);
 			}
 			CurrentUserMinus.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -340,12 +338,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				AllStartUpMinus.Items.Add(Transfer.Items[i]);
-				AllStartUpLinks.Items.RemoveAt(AllStartUpLinks.FindString(Transfer.Items[i].ToString()));
+				AllStartUpLinks.Items.Remove(Transfer.Items[i]);
 			}
 			AllStartUpLinks.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -366,12 +364,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				AllStartUpLinks.Items.Add(Transfer.Items[i]);
-				AllStartUpMinus.Items.RemoveAt(AllStartUpMinus.FindString(Transfer.Items[i].ToString()));
+				AllStartUpMinus.Items.Remove(Transfer.Items[i]);
 			}
 			AllStartUpMinus.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -393,12 +391,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				StartUpMinus.Items.Add(Transfer.Items[i]);
-				StartUpLinks.Items.RemoveAt(StartUpLinks.FindString(Transfer.Items[i].ToString()));
+				StartUpLinks.Items.Remove(Transfer.Items[i]);
 			}
 			StartUpLinks.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -419,12 +417,12 @@ namespace StopRun
 			for(int i=0; i<Transfer.Items.Count; i++)
 			{
 				StartUpLinks.Items.Add(Transfer.Items[i]);
-				StartUpMinus.Items.RemoveAt(StartUpMinus.FindString(Transfer.Items[i].ToString()));
+				StartUpMinus.Items.Remove(Transfer.Items[i]);
 			}
 			StartUpMinus.ClearSelected();
-			lChanged = true;
 			if (Transfer.Items.Count > 0)
 			{
+				lChanged = true;
 				ResetBtn.Enabled = true;
 				ApplyBtn.Enabled = true;
 				MMReset.Enabled = true;
@@ -603,6 +601,7 @@ namespace StopRun
 			{
 				ResetBtn_Click(this, EventArgs.Empty);
 			}	
+			NewLink.Dispose();
 		}
 
 		private void StartUpAddBtn_Click(object sender, System.EventArgs e)
@@ -614,12 +613,13 @@ namespace StopRun
 			{
 				ResetBtn_Click(this, EventArgs.Empty);
 			}
+			NewLink.Dispose();
 		}
 
 		/// <summary>
 		/// Deletes the selected names from both the enabled (Run) and disabled (Minus) keys. A name
-		/// missing from the key makes DeleteValue throw, so the count comparison only reports the
-		/// cases where no exception occurs.
+		/// missing from the key (moved but not yet applied) is left alone, and the count comparison
+		/// reports it as not removed.
 		/// </summary>
 		private void AllUserDeleteBtn_Click(object sender, System.EventArgs e)
 		{
@@ -631,7 +631,7 @@ namespace StopRun
 				if (AllUserRun.GetSelected(x) == true)
 				{
 					int cVal = rKey.ValueCount;
-					rKey.DeleteValue(RunItem);
+					rKey.DeleteValue(RunItem, false);
 					if (rKey.ValueCount == (cVal - 1))
 					{
 						MessageBox.Show("\n" + RunItem + " Removed from Registry.\n", "StopRun", 
@@ -653,7 +653,7 @@ namespace StopRun
 				if (AllUserMinus.GetSelected(x) == true)
 				{
 					int cVal = rKey.ValueCount;
-					rKey.DeleteValue(RunItem);
+					rKey.DeleteValue(RunItem, false);
 					if (rKey.ValueCount == (cVal - 1))
 					{
 						MessageBox.Show("\n" + RunItem + " Removed from Registry.\n", "StopRun", 
@@ -681,7 +681,7 @@ namespace StopRun
 				if (AllServRun.GetSelected(x) == true)
 				{
 					int cVal = rKey.ValueCount;
-					rKey.DeleteValue(RunItem);
+					rKey.DeleteValue(RunItem, false);
 					if (rKey.ValueCount == (cVal - 1))
 					{
 						MessageBox.Show("\n" + RunItem + " Removed from Registry.\n", "StopRun", 
@@ -703,7 +703,7 @@ namespace StopRun
 				if (AllServMinus.GetSelected(x) == true)
 				{
 					int cVal = rKey.ValueCount;
-					rKey.DeleteValue(RunItem);
+					rKey.DeleteValue(RunItem, false);
 					if (rKey.ValueCount == (cVal - 1))
 					{
 						MessageBox.Show("\n" + RunItem + " Removed from Registry.\n", "StopRun", 
@@ -731,7 +731,7 @@ namespace StopRun
 				if (CurrentUserRun.GetSelected(x) == true)
 				{
 					int cVal = rKey.ValueCount;
-					rKey.DeleteValue(RunItem);
+					rKey.DeleteValue(RunItem, false);
 					if (rKey.ValueCount == (cVal - 1))
 					{
 						MessageBox.Show("\n" + RunItem + " Removed from Registry.\n", "StopRun", 
@@ -753,7 +753,7 @@ namespace StopRun
 				if (CurrentUserMinus.GetSelected(x) == true)
 				{
 					int cVal = rKey.ValueCount;
-					rKey.DeleteValue(RunItem);
+					rKey.DeleteValue(RunItem, false);
 					if (rKey.ValueCount == (cVal - 1))
 					{
 						MessageBox.Show("\n" + RunItem + " Removed from Registry.\n", "StopRun", 
@@ -892,11 +892,13 @@ namespace StopRun
 			int tHotKey = (int)rKey.GetValue("HotKey");
 			MyLink.HotKey = (Keys)tHotKey;
 			MyLink.IconPath = (string)rKey.GetValue("Icon");
+			MyLink.IconIndex = (int)rKey.GetValue("IconIndex", 0);
 			MyLink.WorkingDirectory = (string)rKey.GetValue("Working");
 
 			MyLink.ShortCutFile = LD + "\\" + System.IO.Path.GetFileName(LinkName);
 
 			int nShow = (int)rKey.GetValue("ShowState");
+			rKey.Close();
 			// 1 to 3 match the list box order in AddIt (Normal, Maximized, Minimized); anything
 			// else falls back to normal.
 			switch (nShow)

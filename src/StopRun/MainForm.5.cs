@@ -42,10 +42,12 @@ namespace StopRun
 			OutKey.SetValue("HotKey",(int)Link.HotKey);
 			OutKey.SetValue("Target",Link.Target);
 			OutKey.SetValue("Icon",Link.IconPath.ToString());
+			OutKey.SetValue("IconIndex",Link.IconIndex);
 			OutKey.SetValue("Path",Link.ShortCutFile.ToString());
 			// ShowState is always stored as 1, not read from the shortcut.
 			OutKey.SetValue("ShowState",1);
 			OutKey.SetValue("Working",Link.WorkingDirectory.ToString());
+			OutKey.Close();
 			return true;
 		}
 
@@ -230,8 +232,8 @@ namespace StopRun
 						Transfer.Items.Clear();
 						RunKeyMirror = UserKey.CreateSubKey(@"Software\Miretro\StopRun(.NET)\HKLMRunOnceEx");
 						RunKeyLive = MachineKey.CreateSubKey(RUN_ONCEEX_KEY);
-						// For RunOnceEx the comparison uses subkey names, not value names. Each
-						// subkey holds a "Cmd" value, and "Title" and "Flags" sit on the parent
+						// For RunOnceEx the comparison uses subkey names, not value names. A
+						// subkey may hold a "Cmd" value, and "Title" and "Flags" sit on the parent
 						// key.
 						TempBox.Items.AddRange(RunKeyMirror.GetSubKeyNames());
 						Transfer.Items.AddRange(RunKeyLive.GetSubKeyNames());
@@ -246,13 +248,13 @@ namespace StopRun
 								DialogResult MirrorMsgRes = Slide(AskUser);
 								if (MirrorMsgRes == DialogResult.Yes) 
 								{
-									// Restoring copies the parent "Title" and "Flags", where the
-									// mirror has them, together with the subkey's "Cmd".
+									// Restoring copies the parent "Title" and "Flags" and the
+									// subkey's "Cmd", where the mirror has them.
 									if (RunKeyMirror.GetValue("Title") != null) {RunKeyLive.SetValue("Title",(string)RunKeyMirror.GetValue("Title"));}
 									if (RunKeyMirror.GetValue("Flags") != null) {RunKeyLive.SetValue("Flags",RunKeyMirror.GetValue("Flags"));}
 									RegistryKey SubKeyMirror = UserKey.CreateSubKey(@"Software\Miretro\StopRun(.NET)\HKLMRunOnceEx\"+TempString);
 									RegistryKey SubKeyLive = MachineKey.CreateSubKey(RUN_ONCEEX_KEY+"\\"+TempString);
-									SubKeyLive.SetValue("Cmd",(string)SubKeyMirror.GetValue("Cmd"));
+									if (SubKeyMirror.GetValue("Cmd") != null) {SubKeyLive.SetValue("Cmd",(string)SubKeyMirror.GetValue("Cmd"));}
 									SubKeyMirror.Close();
 									SubKeyLive.Close();
 								} else 
@@ -283,8 +285,8 @@ namespace StopRun
 								DialogResult MirrorMsgRes = Slide(AskUser);
 								if (MirrorMsgRes == DialogResult.Yes) 
 								{
-									// Accepting the addition records "Title" and "Flags", where
-									// the live key has them, and the subkey's "Cmd" in the mirror.
+									// Accepting the addition records "Title", "Flags" and the
+									// subkey's "Cmd", where the live key has them, in the mirror.
 									if (RunKeyLive.GetValue("Title") != null) {RunKeyMirror.SetValue("Title",(string)RunKeyLive.GetValue("Title"));}
 									if (RunKeyLive.GetValue("Flags") != null) {RunKeyMirror.SetValue("Flags",RunKeyLive.GetValue("Flags"));}
 									RegistryKey SubKeyLive;
@@ -293,7 +295,7 @@ namespace StopRun
 									SubKeyMirror = UserKey.CreateSubKey(TempString);
 									TempString = RUN_ONCEEX_KEY+"\\"+TempVString;
 									SubKeyLive = MachineKey.CreateSubKey(TempString);
-									SubKeyMirror.SetValue("Cmd",(string)SubKeyLive.GetValue("Cmd"));
+									if (SubKeyLive.GetValue("Cmd") != null) {SubKeyMirror.SetValue("Cmd",(string)SubKeyLive.GetValue("Cmd"));}
 									SubKeyLive.Close();
 									SubKeyMirror.Close();
 								}
@@ -538,7 +540,7 @@ namespace StopRun
 									if (RunKeyMirror.GetValue("Flags") != null) {RunKeyLive.SetValue("Flags",RunKeyMirror.GetValue("Flags"));}
 									RegistryKey SubKeyMirror = UserKey.CreateSubKey(@"Software\Miretro\StopRun(.NET)\HKCURunOnceEx\"+TempString);
 									RegistryKey SubKeyLive = UserKey.CreateSubKey(RUN_ONCEEX_KEY+"\\"+TempString);
-									SubKeyLive.SetValue("Cmd",(string)SubKeyMirror.GetValue("Cmd"));
+									if (SubKeyMirror.GetValue("Cmd") != null) {SubKeyLive.SetValue("Cmd",(string)SubKeyMirror.GetValue("Cmd"));}
 									SubKeyMirror.Close();
 									SubKeyLive.Close();
 								} 
@@ -574,7 +576,7 @@ namespace StopRun
 									SubKeyMirror = UserKey.CreateSubKey(TempString);
 									TempString = RUN_ONCEEX_KEY+"\\"+TempVString;
 									SubKeyLive = UserKey.CreateSubKey(TempString);
-									SubKeyMirror.SetValue("Cmd",(string)SubKeyLive.GetValue("Cmd"));
+									if (SubKeyLive.GetValue("Cmd") != null) {SubKeyMirror.SetValue("Cmd",(string)SubKeyLive.GetValue("Cmd"));}
 									SubKeyLive.Close();
 									SubKeyMirror.Close();
 								}
@@ -846,16 +848,15 @@ namespace StopRun
 				}
 				finally
 				{
-					// This runs whether the pass finishes or throws. Lines after the finally block
-					// run only when the try block completes.
+					// This runs whether the pass finishes or throws.
 					ResetBtn_Click(this, System.EventArgs.Empty);
+					// Sorting is turned back on only after the pass is done, so the lists never
+					// re-sort while indexes into them are in use.
+					Transfer.Sorted = true;
+					TempBox.Sorted = true;
+					// Clearing InProc lets the next tick run a new pass, even after one that threw.
+					InProc = false;
 				}
-				// Sorting is turned back on only after the pass is done, so the lists never
-				// re-sort while indexes into them are in use.
-				Transfer.Sorted = true;
-				TempBox.Sorted = true;
-				// Clearing InProc lets the next tick run a new pass.
-				InProc = false;
 			}
 		}
 

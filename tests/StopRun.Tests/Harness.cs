@@ -66,7 +66,12 @@ namespace StopRun.Tests
 				}
 				else if (f is Splash) f.Close();
 				// Later, not inside this tick: a dialog that the answer opens needs the timer again.
-				else if (OnDialog != null) f.BeginInvoke(OnDialog, f);
+				// BeginInvoke keeps an exception to itself, so it is noted and the dialog closed.
+				else if (OnDialog != null) f.BeginInvoke((Action)(() =>
+				{
+					try { OnDialog(f); }
+					catch (Exception ex) { Messages.Add(ex.ToString()); f.Close(); }
+				}));
 				else f.Close();
 			}
 		}

@@ -79,6 +79,60 @@ namespace StopRun.Tests
 		}
 
 		[Fact]
+		public void MoveAndApplyTellApartNamesThatBeginAlike()
+		{
+			using (Harness h = new Harness())
+			{
+				Harness.Set(Registry.LocalMachine, Harness.RUN, "Foo", @"c:\foo.exe");
+				Harness.Set(Registry.LocalMachine, Harness.RUN, "FooBar", @"c:\bar.exe");
+				Harness.Set(Registry.LocalMachine, Harness.RUN, "Tool", @"c:\tool.exe");
+				Harness.Set(Registry.LocalMachine, Harness.RUN + "-", "tool", @"c:\other.exe");
+				h.Open();
+				h.Select("AllUserMinus", "tool");
+				h.Part<Button>("AllUserToRunBtn").PerformClick();
+				h.Select("AllUserRun", "Foo", "Tool");
+				h.Part<Button>("AllUserToMinusBtn").PerformClick();
+				Assert.Equal(new object[] { "FooBar", "tool" }, h.Part<ListBox>("AllUserRun").Items.Cast<object>().ToArray());
+				Assert.Equal(new object[] { "Foo", "Tool" }, h.Part<ListBox>("AllUserMinus").Items.Cast<object>().ToArray());
+
+				h.Part<Button>("ResetBtn").PerformClick();
+				h.Select("AllUserRun", "Foo");
+				h.Part<Button>("AllUserToMinusBtn").PerformClick();
+				h.Part<Button>("ApplyBtn").PerformClick();
+				Assert.Equal(new[] { "FooBar", "Tool" }, Harness.Names(Registry.LocalMachine, Harness.RUN));
+				Assert.Equal(@"c:\foo.exe", Harness.Value(Registry.LocalMachine, Harness.RUN + "-", "Foo"));
+			}
+		}
+
+		[Fact]
+		public void ApplyCopiesAListedLinkMissingFromItsFolderFromTheOtherFolder()
+		{
+			using (Harness h = new Harness())
+			{
+				foreach (string name in new[] { "A.lnk", "B.lnk" })
+				{
+					Harness.Link(h.Start, name, "/usr/bin/user");
+					Harness.Link(h.AllStart, name, "/usr/bin/all");
+				}
+				Harness.Link(h.Start, "Mine.lnk", "/usr/bin/mine");
+				Harness.Link(h.Start, "Off.lnk", "/usr/bin/off");
+				h.Open();
+				File.Delete(Path.Combine(h.Start, "A.lnk"));
+				File.Delete(Path.Combine(h.AllStart, "B.lnk"));
+				File.Delete(Path.Combine(h.Start, "Mine.lnk"));
+				h.Tab("StartUpTab");
+				h.Select("StartUpLinks", "Off.lnk");
+				h.Part<Button>("StartUpToMinusBtn").PerformClick();
+				h.Part<Button>("ApplyBtn").PerformClick();
+				Assert.Contains("Target=/usr/bin/all", File.ReadAllText(Path.Combine(h.Start, "A.lnk")));
+				Assert.Contains("Target=/usr/bin/user", File.ReadAllText(Path.Combine(h.AllStart, "B.lnk")));
+				Assert.Equal(new[] { "A.lnk", "B.lnk", "Off.lnk.StopRun" },
+					Directory.GetFiles(h.Start).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+				Assert.Equal(2, h.Messages.Count(m => m.StartsWith("Copying All Users File")));
+			}
+		}
+
+		[Fact]
 		public void AddWritesTheChosenProgramIntoTheRunKey()
 		{
 			using (Harness h = new Harness())
@@ -108,11 +162,13 @@ namespace StopRun.Tests
 			using (Harness h = new Harness())
 			{
 				string target = "";
+				AddIt add = null;
 				h.OnDialog = d =>
 				{
-					AddIt add = (AddIt)d;
+					add = (AddIt)d;
 					add.Target = target;
 					add.Arguments = "-n";
+					((TextBox)Harness.Get(add, "txtIconIndex")).Text = "x";
 					((ListBox)Harness.Get(add, "ShowState")).SelectedItem = "Minimized";
 					((Button)Harness.Get(add, "btnOK")).PerformClick();
 				};
@@ -132,6 +188,8 @@ namespace StopRun.Tests
 				string record = Harness.MIRROR + @"\UserLinks\editor.lnk";
 				Assert.Equal("/usr/bin/editor.exe", Harness.Value(Registry.CurrentUser, record, "Target"));
 				Assert.Equal(3, Harness.Value(Registry.CurrentUser, record, "ShowState"));
+				// Mono's finalizer of a dialog left undisposed ends the program
+				Assert.True(add.IsDisposed);
 			}
 		}
 
@@ -142,9 +200,13 @@ namespace StopRun.Tests
 			{
 				Harness.Set(Registry.LocalMachine, Harness.RUN + "-", "Old", @"c:\old.exe");
 				Harness.Set(Registry.LocalMachine, Harness.RUN + "-", "Keep", @"c:\keep.exe");
+				Harness.Set(Registry.LocalMachine, Harness.RUN, "Tool", @"c:\tool.exe");
 				Harness.Link(h.AllStart, "Shared.lnk", "/usr/bin/shared");
 				h.Open();
-				h.Select("AllUserMinus", "Old");
+				// Tool is moved but not applied, so it is not yet in the key of the list it is in
+				h.Select("AllUserRun", "Tool");
+				h.Part<Button>("AllUserToMinusBtn").PerformClick();
+				h.Select("AllUserMinus", "Old", "Tool");
 				h.Part<Button>("AllUserDeleteBtn").PerformClick();
 				h.Tab("AllStartUpTab");
 				h.Select("AllStartUpLinks", "Shared.lnk");
@@ -153,6 +215,8 @@ namespace StopRun.Tests
 				Assert.False(File.Exists(Path.Combine(h.AllStart, "Shared.lnk")));
 				Assert.Empty(h.Part<ListBox>("AllStartUpLinks").Items);
 				Assert.Equal("\nOld Removed from Registry.\n", h.Messages[0]);
+				Assert.StartsWith("Unable to Remove Tool from Registry.", h.Messages[1]);
+				Assert.Equal(new[] { "Tool" }, Harness.Names(Registry.LocalMachine, Harness.RUN));
 			}
 		}
 
@@ -229,6 +293,21 @@ namespace StopRun.Tests
 				// Now the mirror and the live keys agree: the next tick asks nothing
 				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
 				Assert.Equal(6, h.Messages.Count);
+			}
+		}
+
+		[Fact]
+		public void MonitorRunsAgainAfterAPassThatFailed()
+		{
+			using (Harness h = new Harness())
+			{
+				Harness.Set(Registry.LocalMachine, Harness.RUN, "Number", 1);
+				h.Open();
+				Assert.Throws<System.Reflection.TargetInvocationException>(() => Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty));
+				Registry.LocalMachine.OpenSubKey(Harness.RUN, true).DeleteValue("Number");
+				Harness.Set(Registry.LocalMachine, Harness.RUN, "Added", "a");
+				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
+				Assert.Contains("Do you want to add Added to the All Users Run List?", h.Messages);
 			}
 		}
 
@@ -525,7 +604,7 @@ namespace StopRun.Tests
 				h.Open();
 				AddLink(h, "AllStartUpTab", "AllStartUpAddBtn", "/usr/bin/shared");
 				AddLink(h, "StartUpTab", "StartUpAddBtn", "/usr/bin/mine");
-				Assert.True(File.Exists(Path.Combine(h.AllStart, "shared.lnk")));
+				Assert.Contains("DisplayMode=1", File.ReadAllText(Path.Combine(h.AllStart, "shared.lnk")));
 				Assert.Equal("/usr/bin/shared", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\AllLinks\shared.lnk", "Target"));
 				Assert.True(File.Exists(Path.Combine(h.Start, "mine.lnk")));
 				Assert.Equal(new[] { "Shortcut Created:\n\nAll User StartUp", "Shortcut Created:\n\nUser StartUp" }, h.Messages);
@@ -594,16 +673,18 @@ namespace StopRun.Tests
 				string live = @"Software\Microsoft\Windows\CurrentVersion\RunOnceEx";
 				Harness.Set(Registry.LocalMachine, live, "Title", "t");
 				Harness.Set(Registry.LocalMachine, live + @"\0001", "Cmd", "c1");
+				// As Windows writes them: numbered values, no "Cmd"
+				Harness.Set(Registry.LocalMachine, live + @"\0005", "1", "setup.exe");
 				foreach (string step in new[] { "0002", "0003" })
 					Harness.Set(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx\" + step, "Cmd", "c");
 				Harness.Set(Registry.CurrentUser, Harness.MIRROR + @"\HKCURunOnceEx\0004", "Cmd", "c4");
-				// Declines the two deleted HKLM entries, adds 0001 and restores 0004
+				// Declines the two deleted HKLM entries, adds 0001 and 0005 and restores 0004
 				h.Reply = text => text.StartsWith("000") && !text.StartsWith("0004") ? DialogResult.No : DialogResult.Yes;
 				h.Open();
 				Harness.Raise(h.Part<Timer>("Check"), "OnTick", EventArgs.Empty);
-				Assert.Equal(4, h.Messages.Count);
+				Assert.Equal(5, h.Messages.Count);
 				Assert.Equal(new[] { "Title" }, Harness.Names(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx"));
-				Assert.Equal(new[] { "0001" }, Registry.CurrentUser.OpenSubKey(Harness.MIRROR + @"\HKLMRunOnceEx").GetSubKeyNames());
+				Assert.Equal(new[] { "0001", "0005" }, Registry.CurrentUser.OpenSubKey(Harness.MIRROR + @"\HKLMRunOnceEx").GetSubKeyNames().OrderBy(n => n).ToArray());
 				Assert.Equal("c1", Harness.Value(Registry.CurrentUser, Harness.MIRROR + @"\HKLMRunOnceEx\0001", "Cmd"));
 				Assert.Empty(Harness.Names(Registry.CurrentUser, live));
 				Assert.Equal("c4", Harness.Value(Registry.CurrentUser, live + @"\0004", "Cmd"));
