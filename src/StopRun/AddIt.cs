@@ -558,7 +558,8 @@ namespace StopRun
 
 				// The list box index becomes the display mode directly; "None Selected" (index 0)
 				// or no selection (-1) gives a normal window.
-				MyLink.DisplayMode = (ShowState >= 1 && ShowState <= 3) ? (ShellLink.LinkDisplayMode)((int)ShowState) : ShellLink.LinkDisplayMode.edmNormal;
+				ShellLink.LinkDisplayMode DisplayMode = (ShowState >= 1 && ShowState <= 3) ? (ShellLink.LinkDisplayMode)((int)ShowState) : ShellLink.LinkDisplayMode.edmNormal;
+				MyLink.DisplayMode = DisplayMode;
 				
 				MyLink.Save();
 
@@ -611,7 +612,7 @@ namespace StopRun
 						}
 					}
 					MyLink.HotKey = (Keys)HotKey;
-					MyLink.DisplayMode = (ShowState >= 1 && ShowState <= 3) ? (ShellLink.LinkDisplayMode)((int)ShowState) : ShellLink.LinkDisplayMode.edmNormal;
+					MyLink.DisplayMode = DisplayMode;
 				}
 				
 				if (MakeDesktopLink)
