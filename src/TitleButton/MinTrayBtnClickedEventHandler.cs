@@ -2,8 +2,6 @@ using System;
 
 
 namespace TitleButton {
-    using System;
-
     /// <summary>
     /// Same shape as EventHandler: the sender plus plain EventArgs.
     /// </summary>
