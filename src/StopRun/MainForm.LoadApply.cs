@@ -176,20 +176,20 @@ namespace StopRun
 
 			RegistryKey LMSubkey;			// Keys
 			RegistryKey CUSubkey;
-			RegistryKey ofd;
-			RegistryKey Tr;
-			RegistryKey Un;
-			RegistryKey TrS;
-			RegistryKey UnS;
-			RegistryKey TrLu;
+			RegistryKey AllUserRunKey;
+			RegistryKey AllUserMinusKey;
+			RegistryKey CurrentUserRunKey;
+			RegistryKey AllServRunKey;
+			RegistryKey AllServMinusKey;
+			RegistryKey CurrentUserMinusKey;
 
-			RegistryKey OpenKey = Registry.LocalMachine;		// Keys
-			RegistryKey HangingKey = Registry.CurrentUser;
+			RegistryKey MachineKey = Registry.LocalMachine;		// Keys
+			RegistryKey UserKey = Registry.CurrentUser;
 
 			RegistryKey StopRunKey;
 
 			// Get General Parameters
-			StopRunKey = OpenKey.CreateSubKey(STOPRUN_KEY);
+			StopRunKey = MachineKey.CreateSubKey(STOPRUN_KEY);
 			// Reading a missing value returns the given default. The casts to string and int
 			// assume the stored values have those types.
 			if ((string)StopRunKey.GetValue("Registered", "Yes") == "No")
@@ -197,7 +197,7 @@ namespace StopRun
 
 			StopRunKey.Close();
 
-			StopRunKey = HangingKey.CreateSubKey(STOPRUN_KEY);
+			StopRunKey = UserKey.CreateSubKey(STOPRUN_KEY);
 			// Monitoring is on when the per-user "Monitor" DWORD is 1 or more. Monitor() locks all
 			// edit controls while monitoring is on.
 			if ((int)StopRunKey.GetValue("Monitor", 0) >= 1) 
@@ -216,27 +216,27 @@ namespace StopRun
 			IconTimer.Enabled = Animate.Checked;
 			SetIntBtn((int)StopRunKey.GetValue("PollInterval", 1));
 
-			LMSubkey = OpenKey.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion");
+			LMSubkey = MachineKey.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion");
 			ProgDir = (string)LMSubkey.GetValue("ProgramFilesDir", "");
 			LMSubkey.Close();
 
-			LMSubkey = OpenKey.CreateSubKey(FOLDER_PATH);
-			CUSubkey = HangingKey.CreateSubKey(FOLDER_PATH);
-			ofd = OpenKey.CreateSubKey(RUN_KEY);
-			Tr = OpenKey.CreateSubKey(MINUS_KEY);
-			TrS = OpenKey.CreateSubKey(RUN_SERV_KEY);
-			UnS = OpenKey.CreateSubKey(MINUS_SERV_KEY);
-			Un = HangingKey.CreateSubKey(RUN_KEY);
-			TrLu = HangingKey.CreateSubKey(MINUS_KEY);
+			LMSubkey = MachineKey.CreateSubKey(FOLDER_PATH);
+			CUSubkey = UserKey.CreateSubKey(FOLDER_PATH);
+			AllUserRunKey = MachineKey.CreateSubKey(RUN_KEY);
+			AllUserMinusKey = MachineKey.CreateSubKey(MINUS_KEY);
+			AllServRunKey = MachineKey.CreateSubKey(RUN_SERV_KEY);
+			AllServMinusKey = MachineKey.CreateSubKey(MINUS_SERV_KEY);
+			CurrentUserRunKey = UserKey.CreateSubKey(RUN_KEY);
+			CurrentUserMinusKey = UserKey.CreateSubKey(MINUS_KEY);
 
 			// Get List of Registry Entries
 			//
-			AllUserRun.Items.AddRange(ofd.GetValueNames());
-			AllUserMinus.Items.AddRange(Tr.GetValueNames());
-			AllServRun.Items.AddRange(TrS.GetValueNames());
-			AllServMinus.Items.AddRange(UnS.GetValueNames());
-			CurrentUserRun.Items.AddRange(Un.GetValueNames());
-			CurrentUserMinus.Items.AddRange(TrLu.GetValueNames());
+			AllUserRun.Items.AddRange(AllUserRunKey.GetValueNames());
+			AllUserMinus.Items.AddRange(AllUserMinusKey.GetValueNames());
+			AllServRun.Items.AddRange(AllServRunKey.GetValueNames());
+			AllServMinus.Items.AddRange(AllServMinusKey.GetValueNames());
+			CurrentUserRun.Items.AddRange(CurrentUserRunKey.GetValueNames());
+			CurrentUserMinus.Items.AddRange(CurrentUserMinusKey.GetValueNames());
 
 			// Get Links from Folders
 			//
@@ -282,20 +282,20 @@ namespace StopRun
 			if ((osInfo.Version.Major == 5) || (osInfo.Version.Major == 3)) 
 			{
 				NT2KXP = true;		// Is NT, W2K or W-XP
-				// ofd is reused for Winlogon once its Run key handle is closed, so the close further
-				// down acts on the Winlogon handle only in this branch.
-				ofd.Close();
-				ofd=OpenKey.CreateSubKey(WINLOGON_PATH);	// Registry Key for Winlogon
-				AUShellBox.Text = (string)ofd.GetValue("Shell");
-				AULogonBox.Text = (string)ofd.GetValue("UIHost");
-				AUInitBox.Text = (string)ofd.GetValue("Userinit");
-				ofd.Close();
+				// AllUserRunKey, its Run key closed, is reused here for the two Winlogon keys, so the
+				// close further down acts on the Winlogon handle only in this branch.
+				AllUserRunKey.Close();
+				AllUserRunKey=MachineKey.CreateSubKey(WINLOGON_PATH);	// Registry Key for Winlogon
+				AUShellBox.Text = (string)AllUserRunKey.GetValue("Shell");
+				AULogonBox.Text = (string)AllUserRunKey.GetValue("UIHost");
+				AUInitBox.Text = (string)AllUserRunKey.GetValue("Userinit");
+				AllUserRunKey.Close();
 
-				ofd=HangingKey.CreateSubKey(WINLOGON_PATH);	// Registry Key for Winlogon
-				CUShellBox.Text = (string)ofd.GetValue("Shell", "");
-				CULogonBox.Text = (string)ofd.GetValue("UIHost", "");
-				CUInitBox.Text = (string)ofd.GetValue("Userinit", "");
-				ofd.Close();
+				AllUserRunKey=UserKey.CreateSubKey(WINLOGON_PATH);	// Registry Key for Winlogon
+				CUShellBox.Text = (string)AllUserRunKey.GetValue("Shell", "");
+				CULogonBox.Text = (string)AllUserRunKey.GetValue("UIHost", "");
+				CUInitBox.Text = (string)AllUserRunKey.GetValue("Userinit", "");
+				AllUserRunKey.Close();
 			}
 			else 
 			{
@@ -322,14 +322,14 @@ namespace StopRun
 			}
 			CUSubkey.Close();
 			LMSubkey.Close();
-			TrLu.Close();
-			Un.Close();
-			UnS.Close();
-			TrS.Close();
-			Tr.Close();
-			ofd.Close();
-			HangingKey.Close();
-			OpenKey.Close();
+			CurrentUserMinusKey.Close();
+			CurrentUserRunKey.Close();
+			AllServMinusKey.Close();
+			AllServRunKey.Close();
+			AllUserMinusKey.Close();
+			AllUserRunKey.Close();
+			UserKey.Close();
+			MachineKey.Close();
 
 			// This runs after Monitor() has set MonBox, so the check timer and the icon timer
 			// follow the saved monitoring state. It overrides the Animate setting applied above.
@@ -375,31 +375,31 @@ namespace StopRun
 
 			RegistryKey LMSubkey;			// Keys
 			RegistryKey CUSubkey;
-			RegistryKey ofd;
-			RegistryKey Tr;
-			RegistryKey Un;
-			RegistryKey TrS;
-			RegistryKey UnS;
-			RegistryKey TrLu;
+			RegistryKey AllUserRunKey;
+			RegistryKey AllUserMinusKey;
+			RegistryKey CurrentUserRunKey;
+			RegistryKey AllServRunKey;
+			RegistryKey AllServMinusKey;
+			RegistryKey CurrentUserMinusKey;
 
-			RegistryKey OpenKey = Registry.LocalMachine;		// Keys
-			RegistryKey HangingKey = Registry.CurrentUser;
+			RegistryKey MachineKey = Registry.LocalMachine;		// Keys
+			RegistryKey UserKey = Registry.CurrentUser;
 
-			LMSubkey = OpenKey.CreateSubKey(FOLDER_PATH);
-			CUSubkey = HangingKey.CreateSubKey(FOLDER_PATH);
-			ofd = OpenKey.CreateSubKey(RUN_KEY);
-			Tr = OpenKey.CreateSubKey(MINUS_KEY);
-			TrS = OpenKey.CreateSubKey(RUN_SERV_KEY);
-			UnS = OpenKey.CreateSubKey(MINUS_SERV_KEY);
-			Un = HangingKey.CreateSubKey(RUN_KEY);
-			TrLu = HangingKey.CreateSubKey(MINUS_KEY);
+			LMSubkey = MachineKey.CreateSubKey(FOLDER_PATH);
+			CUSubkey = UserKey.CreateSubKey(FOLDER_PATH);
+			AllUserRunKey = MachineKey.CreateSubKey(RUN_KEY);
+			AllUserMinusKey = MachineKey.CreateSubKey(MINUS_KEY);
+			AllServRunKey = MachineKey.CreateSubKey(RUN_SERV_KEY);
+			AllServMinusKey = MachineKey.CreateSubKey(MINUS_SERV_KEY);
+			CurrentUserRunKey = UserKey.CreateSubKey(RUN_KEY);
+			CurrentUserMinusKey = UserKey.CreateSubKey(MINUS_KEY);
 
-			AllUserRun.Items.AddRange(ofd.GetValueNames());
-			AllUserMinus.Items.AddRange(Tr.GetValueNames());
-			AllServRun.Items.AddRange(TrS.GetValueNames());
-			AllServMinus.Items.AddRange(UnS.GetValueNames());
-			CurrentUserRun.Items.AddRange(Un.GetValueNames());
-			CurrentUserMinus.Items.AddRange(TrLu.GetValueNames());
+			AllUserRun.Items.AddRange(AllUserRunKey.GetValueNames());
+			AllUserMinus.Items.AddRange(AllUserMinusKey.GetValueNames());
+			AllServRun.Items.AddRange(AllServRunKey.GetValueNames());
+			AllServMinus.Items.AddRange(AllServMinusKey.GetValueNames());
+			CurrentUserRun.Items.AddRange(CurrentUserRunKey.GetValueNames());
+			CurrentUserMinus.Items.AddRange(CurrentUserMinusKey.GetValueNames());
 
 			TempBox.Items.Clear();
 			AllStart = (string)LMSubkey.GetValue("Common StartUp");
@@ -431,14 +431,14 @@ namespace StopRun
 
 			CUSubkey.Close();
 			LMSubkey.Close();
-			TrLu.Close();
-			Un.Close();
-			UnS.Close();
-			TrS.Close();
-			Tr.Close();
-			ofd.Close();
-			HangingKey.Close();
-			OpenKey.Close();
+			CurrentUserMinusKey.Close();
+			CurrentUserRunKey.Close();
+			AllServMinusKey.Close();
+			AllServRunKey.Close();
+			AllUserMinusKey.Close();
+			AllUserRunKey.Close();
+			UserKey.Close();
+			MachineKey.Close();
 
 			lChanged = false;
 
@@ -451,29 +451,29 @@ namespace StopRun
 		private void ApplyBtn_Click(object sender, System.EventArgs e) 
 		{
 			string Fil, snewFil, sextension;
-			RegistryKey OpenKey = Registry.LocalMachine;
-			RegistryKey HangingKey = Registry.CurrentUser;
-			RegistryKey ofd = OpenKey.CreateSubKey(RUN_KEY);
-			RegistryKey Tr = OpenKey.CreateSubKey(MINUS_KEY);
+			RegistryKey MachineKey = Registry.LocalMachine;
+			RegistryKey UserKey = Registry.CurrentUser;
+			RegistryKey RunKey = MachineKey.CreateSubKey(RUN_KEY);
+			RegistryKey MinusKey = MachineKey.CreateSubKey(MINUS_KEY);
 			
 			TempBox.Items.Clear();
 			Transfer.Items.Clear();
 
-			TempBox.Items.AddRange(ofd.GetValueNames());		// Create Union Box
-			TempBox.Items.AddRange(Tr.GetValueNames());
+			TempBox.Items.AddRange(RunKey.GetValueNames());		// Create Union Box
+			TempBox.Items.AddRange(MinusKey.GetValueNames());
 
 			// Each name in the union gets one Transfer line. The command comes from the Run key if
 			// the value exists there, otherwise from the disabled key. This lets entries moved
 			// between lists keep their command when they are rewritten below.
 			for (int i = 0; i <= TempBox.Items.Count - 1; i++) 
 			{							// Transfer Items to Correct Box
-				if ((string)ofd.GetValue(TempBox.Items[i].ToString(), "NOT_FOUND") != "NOT_FOUND") 
+				if ((string)RunKey.GetValue(TempBox.Items[i].ToString(), "NOT_FOUND") != "NOT_FOUND") 
 				{
-					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + ofd.GetValue(TempBox.Items[i].ToString()));
+					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + RunKey.GetValue(TempBox.Items[i].ToString()));
 				}
 				else 
 				{
-					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + Tr.GetValue(TempBox.Items[i].ToString()));
+					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + MinusKey.GetValue(TempBox.Items[i].ToString()));
 				}
 			}
 			// Writes only names that are listed but missing from the key. Their command comes from
@@ -481,171 +481,171 @@ namespace StopRun
 			for (int i=0; i<= AllUserRun.Items.Count - 1; i++) 		// Build Up Any Changes
 			{		
 				String s1=AllUserRun.Items[i].ToString();
-				if ((string)ofd.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
+				if ((string)RunKey.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
 				{
-					ofd.SetValue(s1, GetMyVal(s1));
+					RunKey.SetValue(s1, GetMyVal(s1));
 				}
 			}
 
 			// This step runs after the additions, so a name that has just moved to the other list
 			// is removed from its old key only once its command has been copied.
 			TempBox.Items.Clear();						// Delete Any Excess Entries
-			TempBox.Items.AddRange(ofd.GetValueNames());
+			TempBox.Items.AddRange(RunKey.GetValueNames());
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
 				// FindStringExact matches the whole name, ignoring case as the registry does.
 				if (AllUserRun.FindStringExact(s1) == -1) 
 				{
-					ofd.DeleteValue(s1);
+					RunKey.DeleteValue(s1);
 				}
 			}
 
 			for (int i=0; i<= AllUserMinus.Items.Count - 1; i++) 
 			{							// Build Up Any Changes
 				String s1=AllUserMinus.Items[i].ToString();
-				if ((string)Tr.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
+				if ((string)MinusKey.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
 				{
-					Tr.SetValue(s1, GetMyVal(s1));
+					MinusKey.SetValue(s1, GetMyVal(s1));
 				}
 			}
 
 			TempBox.Items.Clear();						// Delete Any Excess Entries
-			TempBox.Items.AddRange(Tr.GetValueNames());
+			TempBox.Items.AddRange(MinusKey.GetValueNames());
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
 				if (AllUserMinus.FindStringExact(s1) == -1) 
 				{
-					Tr.DeleteValue(s1);
+					MinusKey.DeleteValue(s1);
 				}
 			}
-			Tr.Close();
-			ofd.Close();
-			ofd = OpenKey.CreateSubKey(RUN_SERV_KEY);
-			Tr = OpenKey.CreateSubKey(MINUS_SERV_KEY);
+			MinusKey.Close();
+			RunKey.Close();
+			RunKey = MachineKey.CreateSubKey(RUN_SERV_KEY);
+			MinusKey = MachineKey.CreateSubKey(MINUS_SERV_KEY);
 
 			TempBox.Items.Clear();
 			Transfer.Items.Clear();
 
-			TempBox.Items.AddRange(ofd.GetValueNames());		// Create Union Box
-			TempBox.Items.AddRange(Tr.GetValueNames());
+			TempBox.Items.AddRange(RunKey.GetValueNames());		// Create Union Box
+			TempBox.Items.AddRange(MinusKey.GetValueNames());
 			for (int i = 0; i <= TempBox.Items.Count - 1; i++) 
 			{							// Transfer Items to Correct Box
-				if ((string)ofd.GetValue(TempBox.Items[i].ToString(), "NOT_FOUND") != "NOT_FOUND") 
+				if ((string)RunKey.GetValue(TempBox.Items[i].ToString(), "NOT_FOUND") != "NOT_FOUND") 
 				{
-					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + ofd.GetValue(TempBox.Items[i].ToString()));
+					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + RunKey.GetValue(TempBox.Items[i].ToString()));
 				}
 				else 
 				{
-					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + Tr.GetValue(TempBox.Items[i].ToString()));
+					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + MinusKey.GetValue(TempBox.Items[i].ToString()));
 				}
 			}
 			for (int i=0; i<= AllServRun.Items.Count - 1; i++) 		// Build Up Any Changes
 			{		
 				String s1=AllServRun.Items[i].ToString();
-				if ((string)ofd.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
+				if ((string)RunKey.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
 				{
-					ofd.SetValue(s1, GetMyVal(s1));
+					RunKey.SetValue(s1, GetMyVal(s1));
 				}
 			}
 
 			TempBox.Items.Clear();						// Delete Any Excess Entries
-			TempBox.Items.AddRange(ofd.GetValueNames());
+			TempBox.Items.AddRange(RunKey.GetValueNames());
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
 				if (AllServRun.FindStringExact(s1) == -1) 
 				{
-					ofd.DeleteValue(s1);
+					RunKey.DeleteValue(s1);
 				}
 			}
 
 			for (int i=0; i<= AllServMinus.Items.Count - 1; i++) 
 			{							// Build Up Any Changes
 				String s1=AllServMinus.Items[i].ToString();
-				if ((string)Tr.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
+				if ((string)MinusKey.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
 				{
-					Tr.SetValue(s1, GetMyVal(s1));
+					MinusKey.SetValue(s1, GetMyVal(s1));
 				}
 			}
 
 			TempBox.Items.Clear();						// Delete Any Excess Entries
-			TempBox.Items.AddRange(Tr.GetValueNames());
+			TempBox.Items.AddRange(MinusKey.GetValueNames());
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
 				if (AllServMinus.FindStringExact(s1) == -1) 
 				{
-					Tr.DeleteValue(s1);
+					MinusKey.DeleteValue(s1);
 				}
 			}
-			Tr.Close();
-			ofd.Close();
-			ofd = HangingKey.CreateSubKey(RUN_KEY);
-			Tr = HangingKey.CreateSubKey(MINUS_KEY);
+			MinusKey.Close();
+			RunKey.Close();
+			RunKey = UserKey.CreateSubKey(RUN_KEY);
+			MinusKey = UserKey.CreateSubKey(MINUS_KEY);
 			
 			TempBox.Items.Clear();
 			Transfer.Items.Clear();
 
-			TempBox.Items.AddRange(ofd.GetValueNames());		// Create Union Box
-			TempBox.Items.AddRange(Tr.GetValueNames());
+			TempBox.Items.AddRange(RunKey.GetValueNames());		// Create Union Box
+			TempBox.Items.AddRange(MinusKey.GetValueNames());
 
 			for (int i = 0; i <= TempBox.Items.Count - 1; i++) 
 			{							// Transfer Items to Correct Box
-				if ((string)ofd.GetValue(TempBox.Items[i].ToString(), "NOT_FOUND") != "NOT_FOUND") 
+				if ((string)RunKey.GetValue(TempBox.Items[i].ToString(), "NOT_FOUND") != "NOT_FOUND") 
 				{
-					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + ofd.GetValue(TempBox.Items[i].ToString()));
+					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + RunKey.GetValue(TempBox.Items[i].ToString()));
 				}
 				else 
 				{
-					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + Tr.GetValue(TempBox.Items[i].ToString()));
+					Transfer.Items.Add(TempBox.Items[i].ToString() + "||" + MinusKey.GetValue(TempBox.Items[i].ToString()));
 				}
 			}
 			for (int i=0; i<= CurrentUserRun.Items.Count - 1; i++) 
 			{							// Build Up Any Changes
 				String s1=CurrentUserRun.Items[i].ToString();
-				if ((string)ofd.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
+				if ((string)RunKey.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
 				{
-					ofd.SetValue(s1, GetMyVal(s1));
+					RunKey.SetValue(s1, GetMyVal(s1));
 				}
 			}
 
 			TempBox.Items.Clear();						// Delete Any Excess Entries
-			TempBox.Items.AddRange(ofd.GetValueNames());
+			TempBox.Items.AddRange(RunKey.GetValueNames());
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
 				if (CurrentUserRun.FindStringExact(s1) == -1) 
 				{
-					ofd.DeleteValue(s1);
+					RunKey.DeleteValue(s1);
 				}
 			}
 
 			for (int i=0; i<= CurrentUserMinus.Items.Count - 1; i++) 
 			{							// Build Up Any Changes
 				String s1=CurrentUserMinus.Items[i].ToString();
-				if ((string)Tr.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
+				if ((string)MinusKey.GetValue(s1, "NOT_FOUND") == "NOT_FOUND") 
 				{
-					Tr.SetValue(s1, GetMyVal(s1));
+					MinusKey.SetValue(s1, GetMyVal(s1));
 				}
 			}
 			TempBox.Items.Clear();						// Delete Any Excess Entries
-			TempBox.Items.AddRange(Tr.GetValueNames());
+			TempBox.Items.AddRange(MinusKey.GetValueNames());
 			for (int i=0; i<= TempBox.Items.Count - 1; i++) 
 			{
 				String s1=TempBox.Items[i].ToString();
 				if (CurrentUserMinus.FindStringExact(s1) == -1) 
 				{
-					Tr.DeleteValue(s1);
+					MinusKey.DeleteValue(s1);
 				}
 			}
 
-			Tr.Close();
-			ofd.Close();
+			MinusKey.Close();
+			RunKey.Close();
 
-			HangingKey.Close();
-			OpenKey.Close();
+			UserKey.Close();
+			MachineKey.Close();
 						   // Now Deal With StartUp Box
 			string Ful = "";
 			Fil="";
@@ -835,23 +835,23 @@ namespace StopRun
 			}
 			else if (AllUserRun.SelectedIndex != -1)
 			{
-				RegistryKey OpenKey, ofd;
+				RegistryKey MachineKey, RunKey;
 				string key = (string)AllUserRun.Items[AllUserRun.SelectedIndex];
 
-				OpenKey = Registry.LocalMachine;		// Keys
-				ofd = OpenKey.CreateSubKey(RUN_KEY);
+				MachineKey = Registry.LocalMachine;		// Keys
+				RunKey = MachineKey.CreateSubKey(RUN_KEY);
 				// "Bugger" serves only as a not-found marker. A name that is listed but not yet
 				// written to the key shows the commit notice.
-				if ((string)ofd.GetValue(key, "Bugger") != "Bugger") 
+				if ((string)RunKey.GetValue(key, "Bugger") != "Bugger") 
 				{
-					myMessage = "Value : " + key + "\n\nExecute : " + ofd.GetValue(key);
+					myMessage = "Value : " + key + "\n\nExecute : " + RunKey.GetValue(key);
 				}
 				else 
 				{
 					myMessage = "Changes must be Commited\nbefore this Data is available.";
 				}
-				ofd.Close();
-				OpenKey.Close();
+				RunKey.Close();
+				MachineKey.Close();
 			}
 			else 
 			{
@@ -870,25 +870,25 @@ namespace StopRun
 			}
 			else 
 			{
-				RegistryKey OpenKey = Registry.LocalMachine;
+				RegistryKey MachineKey = Registry.LocalMachine;
 
 				// With no selection, a different prompt is shown than in the all-users list. The
 				// key is opened only when an item is selected.
 				if (AllServRun.SelectedIndex != -1) 
 				{
-					RegistryKey ofd;
+					RegistryKey RunKey;
 					string key = (string)AllServRun.Items[AllServRun.SelectedIndex];
 
-					ofd = OpenKey.CreateSubKey(RUN_SERV_KEY);
-					if ((string)ofd.GetValue(key, "Bugger") != "Bugger") 
+					RunKey = MachineKey.CreateSubKey(RUN_SERV_KEY);
+					if ((string)RunKey.GetValue(key, "Bugger") != "Bugger") 
 					{
-						myMessage = "Value : " + key + "\n\nExecute : " + ofd.GetValue(key);
+						myMessage = "Value : " + key + "\n\nExecute : " + RunKey.GetValue(key);
 					}
 					else 
 					{
 						myMessage = "Changes must be Commited\nbefore this Data is available.";
 					}
-					ofd.Close();
+					RunKey.Close();
 				}
 				else 
 				{
