@@ -431,8 +431,7 @@ namespace StopRun
 		#endregion
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			string ScreenMessage = "";
-			ScreenMessage = "Shortcut Created:\n";
+			string ScreenMessage = "Shortcut Created:\n";
 
 			if (txtTarget.Text != "")
 			{
@@ -444,7 +443,7 @@ namespace StopRun
 				if (LinkCreate("ALLUSERLINKS", txtTarget.Text, txtDesc.Text, txtArgs.Text,
 					chDesktop.Checked, chQuickLaunch.Checked, "","", chAllUserStartUp.Checked,
 					txtIconPath.Text, IconIndex, txtWorking.Text,
-					(Int32)ShowState.SelectedIndex, 0))
+					ShowState.SelectedIndex, 0))
 				{
 					if (chQuickLaunch.Checked) {ScreenMessage = ScreenMessage + "\nQuick Launch";}
 					if (chUserStartUp.Checked) {ScreenMessage = ScreenMessage + "\nUser StartUp";}
@@ -506,8 +505,7 @@ namespace StopRun
 				// "C:\Tools\a.exe" gives "C:\Tools".
 				if (WorkingDir == "")
 				{
-					string tDir = Path.GetDirectoryName(txtTarget.Text);
-					WorkingDir = tDir;
+					WorkingDir = Path.GetDirectoryName(txtTarget.Text);
 				}
 				if (ConnType == "SYMLINK")
 				{
@@ -558,7 +556,7 @@ namespace StopRun
 
 				// The list box index becomes the display mode directly; "None Selected" (index 0)
 				// or no selection (-1) gives a normal window.
-				ShellLink.LinkDisplayMode DisplayMode = (ShowState >= 1 && ShowState <= 3) ? (ShellLink.LinkDisplayMode)((int)ShowState) : ShellLink.LinkDisplayMode.edmNormal;
+				ShellLink.LinkDisplayMode DisplayMode = (ShowState >= 1 && ShowState <= 3) ? (ShellLink.LinkDisplayMode)ShowState : ShellLink.LinkDisplayMode.edmNormal;
 				MyLink.DisplayMode = DisplayMode;
 				
 				MyLink.Save();
@@ -659,8 +657,7 @@ namespace StopRun
 		private void LinkWriteReg(string KeyValue, string FileName, string Desc, string Args, string Target,
 			long HotKey, string IconPath, int IconIndex, string Working, long ShowState, string ShadowDir)
 		{
-			string CKey = "";
-			CKey = "Software\\Miretro\\StopRun(.NET)\\" + KeyValue + "\\" +  Path.GetFileNameWithoutExtension(FileName) + ".lnk";
+			string CKey = "Software\\Miretro\\StopRun(.NET)\\" + KeyValue + "\\" +  Path.GetFileNameWithoutExtension(FileName) + ".lnk";
 			RegistryKey sKey = Registry.CurrentUser;
 			RegistryKey rKey = sKey.CreateSubKey(CKey);
 			rKey.SetValue("Args", Args);
@@ -698,8 +695,7 @@ namespace StopRun
 			OpenDialog.Filter = "Shortcuts (*.*)|*.*";
 			if (OpenDialog.ShowDialog() == DialogResult.OK)
 			{
-				string tDir = Path.GetDirectoryName(OpenDialog.FileName);
-				txtWorking.Text = tDir;
+				txtWorking.Text = Path.GetDirectoryName(OpenDialog.FileName);
 			}
 		}
 

@@ -523,11 +523,7 @@ namespace StopRun
 		/// </summary>
 		private string FirstLetter(string MyString)
 		{
-			string LP = "";
-			string RP = "";
-			LP = MyString.Substring(0,1).ToUpper();
-			RP = MyString.Substring(1);
-			return LP + RP;
+			return MyString.Substring(0,1).ToUpper() + MyString.Substring(1);
 		}
 		private void AllUserAddBtn_Click(object sender, System.EventArgs e)
 		{
@@ -889,8 +885,7 @@ namespace StopRun
 			MyLink.Description = (string)rKey.GetValue("Desc");
 			MyLink.Target = (string)rKey.GetValue("Target");
 			// LinkWriteReg and WriteToReg store HotKey and ShowState as ints (DWORD).
-			int tHotKey = (int)rKey.GetValue("HotKey");
-			MyLink.HotKey = (Keys)tHotKey;
+			MyLink.HotKey = (Keys)(int)rKey.GetValue("HotKey");
 			MyLink.IconPath = (string)rKey.GetValue("Icon");
 			MyLink.IconIndex = (int)rKey.GetValue("IconIndex", 0);
 			MyLink.WorkingDirectory = (string)rKey.GetValue("Working");

@@ -161,7 +161,7 @@ namespace StopRun
 			dlg.ShowDialog();
 			// Example: ProductVersion "2.1.2" shows as "2.1". The version string must be at least
 			// 3 characters long.
-			this.Text =  " " +  Application.ProductName.ToString() + " " + Application.ProductVersion.Substring(0,3);
+			this.Text =  " " +  Application.ProductName + " " + Application.ProductVersion.Substring(0,3);
 									// Clear Boxes for use as they are static
 			AllUserRun.Items.Clear();
 			AllUserMinus.Items.Clear();

@@ -289,12 +289,8 @@ namespace StopRun
 									// subkey's "Cmd", where the live key has them, in the mirror.
 									if (RunKeyLive.GetValue("Title") != null) {RunKeyMirror.SetValue("Title",(string)RunKeyLive.GetValue("Title"));}
 									if (RunKeyLive.GetValue("Flags") != null) {RunKeyMirror.SetValue("Flags",RunKeyLive.GetValue("Flags"));}
-									RegistryKey SubKeyLive;
-									RegistryKey SubKeyMirror;
-									string TempString = @"Software\Miretro\StopRun(.NET)\HKLMRunOnceEx\"+TempVString;
-									SubKeyMirror = UserKey.CreateSubKey(TempString);
-									TempString = RUN_ONCEEX_KEY+"\\"+TempVString;
-									SubKeyLive = MachineKey.CreateSubKey(TempString);
+									RegistryKey SubKeyMirror = UserKey.CreateSubKey(@"Software\Miretro\StopRun(.NET)\HKLMRunOnceEx\"+TempVString);
+									RegistryKey SubKeyLive = MachineKey.CreateSubKey(RUN_ONCEEX_KEY+"\\"+TempVString);
 									if (SubKeyLive.GetValue("Cmd") != null) {SubKeyMirror.SetValue("Cmd",(string)SubKeyLive.GetValue("Cmd"));}
 									SubKeyLive.Close();
 									SubKeyMirror.Close();
@@ -570,12 +566,8 @@ namespace StopRun
 								{
 									if (RunKeyLive.GetValue("Title") != null) {RunKeyMirror.SetValue("Title",(string)RunKeyLive.GetValue("Title"));}
 									if (RunKeyLive.GetValue("Flags") != null) {RunKeyMirror.SetValue("Flags",RunKeyLive.GetValue("Flags"));}
-									RegistryKey SubKeyLive;
-									RegistryKey SubKeyMirror;
-									string TempString = @"Software\Miretro\StopRun(.NET)\HKCURunOnceEx\"+TempVString;
-									SubKeyMirror = UserKey.CreateSubKey(TempString);
-									TempString = RUN_ONCEEX_KEY+"\\"+TempVString;
-									SubKeyLive = UserKey.CreateSubKey(TempString);
+									RegistryKey SubKeyMirror = UserKey.CreateSubKey(@"Software\Miretro\StopRun(.NET)\HKCURunOnceEx\"+TempVString);
+									RegistryKey SubKeyLive = UserKey.CreateSubKey(RUN_ONCEEX_KEY+"\\"+TempVString);
 									if (SubKeyLive.GetValue("Cmd") != null) {SubKeyMirror.SetValue("Cmd",(string)SubKeyLive.GetValue("Cmd"));}
 									SubKeyLive.Close();
 									SubKeyMirror.Close();
